@@ -1,0 +1,9 @@
+namespace App
+{
+	internal enum EventLogSource
+	{
+		Application,
+		Security,
+		System
+	}
+}

@@ -1,0 +1,6 @@
+using System.Windows.Forms;
+
+namespace App
+{
+	public delegate SearchResultItem RowKeyHandler(DataGridViewRow rowObject);
+}

@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+
+namespace App
+{
+    internal static class CsvExportTable
+    {
+        private static readonly Dictionary<int, int> codeMap = new Dictionary<int, int>
+        {
+            {
+                ConfigLookup.GetValue(92348),
+                ConfigLookup.GetValue(92352)
+            },
+            {
+                ConfigLookup.GetValue(92356),
+                ConfigLookup.GetValue(92360)
+            },
+            {
+                ConfigLookup.GetValue(92364),
+                ConfigLookup.GetValue(92368)
+            },
+            {
+                ConfigLookup.GetValue(92372),
+                ConfigLookup.GetValue(92376)
+            },
+            {
+                ConfigLookup.GetValue(92380),
+                ConfigLookup.GetValue(92384)
+            }
+        };
+
+        [DebuggerNonUserCode]
+        [DebuggerStepThrough]
+        public static void ExportCsv(DataGridView grid, string filePath, string separator = ",", Encoding encoding = null)
+        {
+            StreamWriter streamWriter = (encoding == null) ? new StreamWriter(filePath) : new StreamWriter(filePath, append: false, encoding);
+            StreamWriter streamWriter2 = streamWriter;
+            if (separator != "," || encoding != null)
+            {
+                streamWriter2.Write("sep=" + separator + Environment.NewLine);
+            }
+            WriteRows(grid, separator, streamWriter2);
+            streamWriter2.Close();
+        }
+
+        [DebuggerStepThrough]
+        [DebuggerNonUserCode]
+        public static string ExportCsvToString(DataGridView grid, string separator = ",", Encoding encoding = null)
+        {
+            string text = null;
+            string text2 = Path.GetTempPath() + "temp.csv";
+            WriteCsv(grid, separator, File.AppendText(text2));
+            text = File.ReadAllText(text2);
+            File.Delete(text2);
+            return text;
+        }
+
+        [DebuggerNonUserCode]
+        [DebuggerStepThrough]
+        private static void WriteCsv(DataGridView grid, string separator, TextWriter writer)
+        {
+            WriteRows(grid, separator, writer);
+            writer.Close();
+        }
+
+        [DebuggerNonUserCode]
+        [DebuggerStepThrough]
+        private static void WriteRows(DataGridView grid, string separator, TextWriter writer)
+        {
+            try
+            {
+                for (int num = grid.Rows.Count - 1; num >= 0; num--)
+                {
+                    DataGridViewRow dataGridViewRow = grid.Rows[num];
+                    if (dataGridViewRow.IsNewRow)
+                    {
+                        continue;
+                    }
+                    foreach (DataGridViewColumn column in grid.Columns)
+                    {
+                        if (!column.Visible)
+                        {
+                            continue;
+                        }
+                        try
+                        {
+                            string text = (dataGridViewRow.Cells[column.Index].Value != null) ? dataGridViewRow.Cells[column.Index].Value.ToString() : "";
+                            if (text.Contains(separator) || text.Contains("\""))
+                            {
+                                text = "\"" + text.Replace("\"", "\"\"") + "\"";
+                            }
+                            writer.Write(text);
+                            if (column != grid.Columns[grid.ColumnCount - 1])
+                            {
+                                writer.Write(separator);
+                            }
+                            else if (num > 0)
+                            {
+                                writer.Write(Environment.NewLine);
+                            }
+                            continue;
+                        }
+                        catch (Exception)
+                        {
+                            continue;
+                        }
+                    }
+                }
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+
+        [DebuggerNonUserCode]
+        [DebuggerStepThrough]
+        private static string NormalizeHeader(string headerText)
+        {
+            return (headerText.Contains("User Images") || headerText.Contains("Automation")) ? "Status" : headerText;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace BatchPatch
+{
+    public enum eventLogTimeIncrement
+    {
+        minutes,
+        hours,
+        days
+    }
+}

@@ -1,0 +1,7 @@
+using System.Management;
+using System.Windows.Forms;
+
+namespace App
+{
+    public delegate int GridRowCountCallback(DataGridView dgv);
+}

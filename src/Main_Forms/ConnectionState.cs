@@ -1,0 +1,8 @@
+namespace App
+{
+    internal enum ConnectionState
+    {
+        Offline = 0,
+        Online = 1
+    }
+}

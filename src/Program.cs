@@ -1,0 +1,32 @@
+#pragma warning disable 1591,419
+
+namespace App
+{
+	using System.Diagnostics.CodeAnalysis;
+	using System.Net.Sockets;
+	using System.Windows.Forms;
+	using System;
+	using System.DirectoryServices;
+	using System.Management;
+	using System.ServiceModel;
+	using System.ServiceProcess;
+	using System.Xml.Serialization;
+
+	public delegate void RemoteRebootAction(System.Windows.Forms.DataGridView dataGridViewACTIVE, System.Windows.Forms.DataGridViewRow rowObject, string ComputerName, int bpRowIndex, bool rebootIfRequired, bool rebootAlwaysAfterUpdates, bool shutdownAfterUpdates, string username, string password, string domain);
+
+	public delegate void TextDateAction(string text, DateTime dt);
+
+	public delegate void GridRowAction(System.Windows.Forms.DataGridView dgv, DataGridViewRow rowObject);
+
+	public delegate void RowOutputAction(System.Windows.Forms.DataGridViewRow row, string output);
+
+	public delegate void VoidAction2();
+
+	public delegate void GridStatusAction(System.Windows.Forms.DataGridView dataGridViewACTIVE, DataGridViewRow row, string text, string color, DateTime dt);
+
+	public delegate void RowAction(DataGridViewRow row);
+
+	public delegate void TextAction(string text);
+
+	public delegate void UpdateInfoAction(System.Windows.Forms.DataGridView dgv, string updateTitle, string fileName, string url, string parentUpdateTitle, string status);
+}
