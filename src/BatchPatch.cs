@@ -130,12 +130,15 @@ namespace App
     } internal sealed class SingletonHolder40
     { internal static readonly SingletonHolder40 Instance = new
         SingletonHolder40();
+        internal System.Drawing.Bitmap Invoke() { return (System.Drawing.Bitmap)Resources2.ResourceManager.GetObject("BatchPatchProjectIcon16x16", Resources2.Culture); }
     } internal sealed class SingletonHolder41
     { protected internal static readonly SingletonHolder41
         Instance = new SingletonHolder41();
+        internal static void Start(System.Threading.Thread thread) => thread.Start();
     } internal sealed class SingletonHolder42
     { internal static readonly SingletonHolder42 Instance = new
         SingletonHolder42();
+        internal ResultFunc Invoke(ConnectionDescriptor descriptor) => descriptor.Query("SELECT * FROM Win32_LogonSession");
     } internal sealed class SingletonHolder43
     { internal static readonly SingletonHolder43 Instance = new
         SingletonHolder43();
@@ -163,18 +166,22 @@ namespace App
     } internal sealed class SingletonHolder51
     { internal static readonly SingletonHolder51
         Instance = new SingletonHolder51();
+        internal System.Drawing.Bitmap Invoke() { return (System.Drawing.Bitmap)Resources2.ResourceManager.GetObject("CreateModifyEdit_16x16_maroonDot", Resources2.Culture); }
     } internal sealed class SingletonHolder52
     { internal static readonly SingletonHolder52
         Instance = new SingletonHolder52();
+        internal System.Drawing.Bitmap Invoke() { return (System.Drawing.Bitmap)Resources2.ResourceManager.GetObject("JobQueueAdvancedPlay16x16", Resources2.Culture); }
     } internal sealed class SingletonHolder53
     { internal static readonly SingletonHolder53
         Instance = new SingletonHolder53();
+        internal string[] Invoke(string text) => text?.Split('\n');
     } internal sealed class SingletonHolder54
     { internal static readonly SingletonHolder54
         Instance = new SingletonHolder54();
     } internal sealed class SingletonHolder55
     { internal static readonly SingletonHolder55
         Instance = new SingletonHolder55();
+        internal System.Drawing.Bitmap Invoke() { return (System.Drawing.Bitmap)Resources2.ResourceManager.GetObject("cpu16x16", Resources2.Culture); }
     } internal sealed class SingletonHolder56
     { internal static readonly SingletonHolder56
         Instance = new SingletonHolder56();
@@ -183,6 +190,7 @@ namespace App
     internal sealed class SingletonHolder57
     { internal static readonly SingletonHolder57 Instance = new
         SingletonHolder57();
+        internal System.Drawing.Bitmap Invoke() { return (System.Drawing.Bitmap)Resources2.ResourceManager.GetObject("Blue3_20x20", Resources2.Culture); }
     } internal sealed class SingletonHolder58
     { internal static readonly SingletonHolder58 Instance = new
         SingletonHolder58();
@@ -197,6 +205,7 @@ namespace App
     } internal sealed class SingletonHolder61
     { protected internal static readonly SingletonHolder61
         Instance = new SingletonHolder61();
+        internal static string ToText(System.Globalization.CultureInfo culture) => culture.TwoLetterISOLanguageName;
     } internal sealed class SingletonHolder62
     { internal static readonly SingletonHolder62 Instance = new
         SingletonHolder62();
@@ -206,5 +215,6 @@ namespace App
     } internal sealed class SingletonHolder64
     { internal static readonly SingletonHolder64 Instance = new
         SingletonHolder64();
+        internal System.Drawing.Bitmap Invoke() { return (System.Drawing.Bitmap)Resources2.ResourceManager.GetObject("arrow2DownGray_16x16", Resources2.Culture); }
     }
 }

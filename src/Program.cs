@@ -30,3 +30,35 @@ namespace App
 
 	public delegate void UpdateInfoAction(System.Windows.Forms.DataGridView dgv, string updateTitle, string fileName, string url, string parentUpdateTitle, string status);
 }
+
+namespace App
+{
+	/// <summary>What the command line asked for.</summary>
+	internal static class StartupOptions
+	{
+		/// <summary>-silent: no window, the running instance serves IWCFServer.</summary>
+		internal static bool IsSilent { get; set; }
+	}
+
+	internal static class Program
+	{
+		[System.STAThread]
+		static void Main(string[] args)
+		{
+			StartupOptions.IsSilent = System.Array.Exists(args, a => string.Equals(a, "-silent", System.StringComparison.OrdinalIgnoreCase));
+			System.Windows.Forms.Application.EnableVisualStyles();
+			if (StartupOptions.IsSilent)
+			{
+				GridForm form = new GridForm();
+				System.IntPtr handle = form.Handle;
+				WCFServiceInstance.Serve(form);
+				System.Windows.Forms.Application.Run();
+				form.serviceHost.Close();
+			}
+			else
+			{
+				System.Windows.Forms.Application.Run(new GridForm());
+			}
+		}
+	}
+}

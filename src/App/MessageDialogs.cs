@@ -3,53 +3,53 @@ using System.Windows.Forms;
 using System.Drawing;
 
 namespace App {
-    public sealed class MessageDialogs {
+    public sealed partial class MessageDialogs {
         public static double DefaultWidth = ConfigLookup.GetDouble(92628);
         public static double DefaultHeight = ConfigLookup.GetDouble(92636);
         public static Font DefaultFont = DefaultHolder27.Invoke();
 
         public static DialogResult Show(string message) {
-            return MessageBox.Show(Convert.ToString(message));
+            return MessageForm.Show(null, Convert.ToString(message), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1);
         }
 
         public static DialogResult Show(IWin32Window owner , string message) {
-            return MessageBox.Show(owner, Convert.ToString(message));
+            return MessageForm.Show(owner, Convert.ToString(message), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1);
         }
 
         public static DialogResult Show(string message, string caption) {
-            return MessageBox.Show(message, caption);
+            return MessageForm.Show(null, message, caption, MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1);
         }
 
         public static DialogResult Show(IWin32Window owner, string message, string caption) {
-            return MessageBox.Show(owner, message, caption);
+            return MessageForm.Show(owner, message, caption, MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1);
         }
 
         public static DialogResult Show(string message, string caption, MessageBoxButtons buttons) {
-            return MessageBox.Show(message, caption, buttons);
+            return MessageForm.Show(null, message, caption, buttons, MessageBoxIcon.None, MessageBoxDefaultButton.Button1);
         }
 
         public static DialogResult Show(IWin32Window owner, string message, string caption, MessageBoxButtons buttons) {
-            return MessageBox.Show(owner, message, caption, buttons);
+            return MessageForm.Show(owner, message, caption, buttons, MessageBoxIcon.None, MessageBoxDefaultButton.Button1);
         }
 
         public static DialogResult Show(string message, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) {
-            return MessageBox.Show(message, caption, buttons, icon);
+            return MessageForm.Show(null, message, caption, buttons, icon, MessageBoxDefaultButton.Button1);
         }
 
         public static DialogResult Show(IWin32Window owner, string message, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) {
-            return MessageBox.Show(owner, message, caption, buttons, icon);
+            return MessageForm.Show(owner, message, caption, buttons, icon, MessageBoxDefaultButton.Button1);
         }
 
         public static DialogResult Show(string message, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) {
-            return MessageBox.Show(message, caption, buttons, icon, defaultButton);
+            return MessageForm.Show(null, message, caption, buttons, icon, defaultButton);
         }
 
         public static DialogResult Show(IWin32Window owner, string message, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) {
-            return MessageBox.Show(owner, message, caption, buttons, icon, defaultButton 
+            return MessageForm.Show(owner, message, caption, buttons, icon, defaultButton 
                 );
         }
 
-        private sealed class MessageForm  : Form {
+        private sealed partial class MessageForm  : Form {
             private System.ComponentModel.IContainer components ;
             private Button okButton ;
             private BindingSource bindingSource ;

@@ -164,7 +164,7 @@ namespace App {
         internal static System.Drawing.Bitmap arrow2DownGray_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return SingletonHolder64.Instance();
+                return SingletonHolder64.Instance.Invoke();
             }
         }
         
@@ -234,7 +234,7 @@ namespace App {
         internal static System.Drawing.Bitmap BatchPatchProjectIcon16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return SingletonHolder40.Instance();
+                return SingletonHolder40.Instance.Invoke();
             }
         }
         
@@ -304,7 +304,7 @@ namespace App {
         internal static System.Drawing.Bitmap Blue3_20x20 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return SingletonHolder57.Instance();
+                return SingletonHolder57.Instance.Invoke();
             }
         }
         
@@ -454,7 +454,7 @@ namespace App {
         internal static System.Drawing.Bitmap cpu16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return SingletonHolder55.Instance();
+                return SingletonHolder55.Instance.Invoke();
             }
         }
         
@@ -494,7 +494,7 @@ namespace App {
         internal static System.Drawing.Bitmap CreateModifyEdit_16x16_maroonDot {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return SingletonHolder51.Instance();
+                return SingletonHolder51.Instance.Invoke();
             }
         }
         
@@ -1084,7 +1084,7 @@ namespace App {
         internal static System.Drawing.Bitmap JobQueueAdvancedPlay16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return SingletonHolder52.Instance();
+                return SingletonHolder52.Instance.Invoke();
             }
         }
         

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 namespace App
 {
-    internal sealed class GridDownloadTask
+    internal sealed partial class GridDownloadTask
     {
         private string statusMessage;
 

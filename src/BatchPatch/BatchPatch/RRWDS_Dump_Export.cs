@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
@@ -95,7 +96,7 @@ namespace App
                                 text = "\"" + text.Replace("\"", "\"\"") + "\"";
                             }
                             writer.Write(text);
-                            if (column != grid.Columns[grid.ColumnCount - 1])
+                            if (column != grid.Columns.Cast<DataGridViewColumn>().Last(c => c.Visible))
                             {
                                 writer.Write(separator);
                             }

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
@@ -69,7 +70,7 @@ namespace App
                                 text = "\"" + text.Replace("\"", "\"\"") + "\"";
                             }
                             writer.Write(text);
-                            if (column != grid.Columns[grid.ColumnCount - 1])
+                            if (column != grid.Columns.Cast<DataGridViewColumn>().Last(c => c.Visible))
                             {
                                 writer.Write(separator);
                             }

@@ -10,7 +10,7 @@ using Shell32;
 
 namespace App
 {
-	public sealed class DownloadForm : Form
+	public sealed partial class DownloadForm : Form
 	{
 		#region CONSTRUCTORS, DESTRUCTORS
 

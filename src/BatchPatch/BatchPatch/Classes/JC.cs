@@ -1,6 +1,6 @@
 namespace App
 {
-    internal sealed class ObjectNameQuery
+    internal sealed partial class ObjectNameQuery
     {
         private static int _objectInfoClass;
 

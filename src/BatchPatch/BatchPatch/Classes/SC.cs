@@ -1,6 +1,6 @@
 namespace App
 {
-    public sealed class UserImpersonation : System.IDisposable
+    public sealed partial class UserImpersonation : System.IDisposable
     {
         private System.Security.Principal.WindowsImpersonationContext _context;
         public static int LogonType;

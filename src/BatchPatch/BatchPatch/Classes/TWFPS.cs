@@ -1,6 +1,6 @@
 namespace App
 {
-    internal sealed class TabControlWindow : System.Windows.Forms.NativeWindow
+    internal sealed partial class TabControlWindow : System.Windows.Forms.NativeWindow
     {
         private static int _message1;
         private static int _message2;

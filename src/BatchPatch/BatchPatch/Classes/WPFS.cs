@@ -1,6 +1,6 @@
 namespace App
 {
-    internal sealed class ConnectionDescriptor
+    internal sealed partial class ConnectionDescriptor
     {
         private string _computerName;
         private string _userName;

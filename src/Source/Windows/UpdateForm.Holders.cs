@@ -1,0 +1,534 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Windows.Forms;
+
+using Shell32;
+
+namespace App
+{
+	public delegate void LoadStartedHandler();
+
+	public sealed partial class DownloadForm
+	{
+		private void disposeBase(bool disposing)
+		{
+			base.Dispose(disposing);
+		}
+
+		private static class ComponentHost
+		{
+			internal static void ApplyIcon(Form form, Icon icon)
+			{
+				form.Icon = icon;
+			}
+		}
+
+		private static class FalconXenonHolder
+		{
+			internal static string GetIconName()
+			{
+				return Application.ExecutablePath;
+			}
+		}
+
+		private static class StaticHolder119
+		{
+			internal static IAsyncResult BeginInvoke(LoadStartedHandler handler, AsyncCallback callback, object state)
+			{
+				return handler.BeginInvoke(callback, state);
+			}
+		}
+
+		private static class AsyncStateProvider
+		{
+			internal static object State => null;
+		}
+
+		private sealed class ComponentInitializer
+		{
+			internal static readonly ComponentInitializer Instance = new ComponentInitializer();
+
+			internal void Invoke(DownloadForm form)
+			{
+				form.components = new Container();
+				form.progressBarrr = new ProgressBar();
+				form.richText = new RichTextBox();
+				form.SuspendLayout();
+				form.progressBarrr.Dock = DockStyle.Bottom;
+				form.progressBarrr.Height = 23;
+				form.richText.Dock = DockStyle.Fill;
+				form.richText.ReadOnly = true;
+				form.richText.BackColor = SystemColors.Window;
+				form.ClientSize = new Size(520, 320);
+				form.Controls.Add(form.richText);
+				form.Controls.Add(form.progressBarrr);
+				form.StartPosition = FormStartPosition.CenterParent;
+				form.Text = "BatchPatch update";
+				form.FormClosing += form.closingEvent;
+				form.ResumeLayout(false);
+				form.CreateHandle(); // the version check started by the constructor reports back through it
+			}
+		}
+
+		private sealed class InstanceHolderNine
+		{
+			internal static readonly InstanceHolderNine Instance = new InstanceHolderNine();
+
+			internal void Invoke(DownloadForm form)
+			{
+				string server = form.mainForm.updateServerUrl;
+				if (string.IsNullOrEmpty(server))
+				{
+					form.appendLog("No update server is set: the latest version is not checked.");
+					return;
+				}
+				DateTime started = DateTime.Now;
+				form.reportStart("Reading the latest version's information from " + server, started);
+				foreach (DictionaryEntry entry in UpdateCheck.Read(server))
+				{
+					form.schema[entry.Key] = entry.Value;
+				}
+				form.reportDuration("Version information read", started);
+			}
+		}
+
+		private sealed class InstanceHolder72
+		{
+			internal static readonly InstanceHolder72 Instance = new InstanceHolder72();
+
+			internal void Invoke(DownloadForm form, IAsyncResult result)
+			{
+				try
+				{
+					((LoadStartedHandler)((AsyncResult)result).AsyncDelegate).EndInvoke(result);
+				}
+				catch (Exception ex)
+				{
+					form.appendLog("The update server could not be read: " + ex.Message);
+					return;
+				}
+				if (!form.IsDisposed)
+				{
+					form.BeginInvoke(new MethodInvoker(() =>
+					{
+						form.displayVersionInfo();
+						form.downloadLatestVersionIfOk();
+					}));
+				}
+			}
+		}
+
+		private sealed class DateRangeFilter
+		{
+			internal static readonly DateRangeFilter Default = new DateRangeFilter();
+
+			internal void Invoke(DownloadForm form)
+			{
+				if (form.schema["Version"] == null)
+				{
+					return;
+				}
+				form.appendLog("Latest version: " + form.schema["Version"] + ", released " + form.schema["Date"]);
+				form.appendLog("Installed version: " + typeof(DownloadForm).Assembly.GetName().Version);
+				if (form.schema["Notes"] != null)
+				{
+					form.appendLog(form.schema["Notes"].ToString());
+				}
+			}
+		}
+
+		private sealed class InstanceHolderFour
+		{
+			internal static readonly InstanceHolderFour Instance = new InstanceHolderFour();
+
+			internal void Invoke(DownloadForm form)
+			{
+				string archive = form.schema["Archive"] as string;
+				if (archive == null)
+				{
+					return;
+				}
+				if (!form.downloadingFullRelease && !UpdateCheck.IsNewer(form.schema))
+				{
+					form.appendLog("BatchPatch is up to date.");
+					return;
+				}
+				if (MessageDialogs.Show(form, "Version " + form.schema["Version"] + " is available. Download it and unpack it into "
+					+ form.workingPath + "?", "BatchPatch update", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+				{
+					form.appendLog("The download was declined.");
+					return;
+				}
+				Directory.CreateDirectory(form.workingPath);
+				form.webClient = new WebClient();
+				form.webClient.DownloadProgressChanged += form.downloadProgressChanged;
+				form.webClient.DownloadFileCompleted += form.downloadFileCompleted;
+				DateTime started = DateTime.Now;
+				form.reportStart("Downloading " + archive, started);
+				form.webClient.DownloadFileAsync(new Uri(new Uri(form.mainForm.updateServerUrl), archive),
+					Path.Combine(form.workingPath, archive), started);
+			}
+		}
+
+		private sealed class Holder01
+		{
+			internal static readonly Holder01 Instance = new Holder01();
+
+			internal void Invoke(DownloadForm form, object sender, DownloadProgressChangedEventArgs e)
+			{
+				form.setProgress(e.ProgressPercentage);
+				form.setRowProgress(e.ProgressPercentage);
+			}
+		}
+
+		private sealed class ProgressHolder
+		{
+			internal static readonly ProgressHolder Instance = new ProgressHolder();
+
+			internal void Invoke(DownloadForm form, object sender, AsyncCompletedEventArgs e)
+			{
+				DateTime started = (DateTime)e.UserState;
+				string archive = Path.Combine(form.workingPath, (string)form.schema["Archive"]);
+				if (e.Cancelled)
+				{
+					form.appendLog("The download was cancelled.");
+				}
+				else if (e.Error != null)
+				{
+					form.appendLog("The download failed: " + e.Error.Message);
+				}
+				else
+				{
+					form.reportDuration("Downloaded " + archive, started);
+					if (form.transientStoreMove(form.workingPath, Path.ChangeExtension(archive, ".tmp"), archive))
+					{
+						form.reportDuration("Version " + form.schema["Version"] + " unpacked into " + form.workingPath, started);
+					}
+				}
+				form.cleanPatchLibrariesLocations(new List<string> { form.workingPath });
+			}
+		}
+
+		private sealed class StaticHolder242
+		{
+			internal static readonly StaticHolder242 Instance = new StaticHolder242();
+
+			internal void Invoke(DownloadForm form, int percentage)
+			{
+				form.progressBarrr.Value = Math.Max(form.progressBarrr.Minimum, Math.Min(form.progressBarrr.Maximum, percentage));
+			}
+		}
+
+		private sealed class ReportTemplateCatalog
+		{
+			internal static readonly ReportTemplateCatalog ReportTemplateCatalogInstance = new ReportTemplateCatalog();
+
+			internal void Invoke(DownloadForm form, int percentage)
+			{
+				if (form.myActiveRow == null)
+				{
+					return;
+				}
+				form.myActiveRow.Cells[form.myActiveRow.Cells.Count - 1].Value = "Downloading update: " + percentage + "%";
+				form.updateProgressForRow();
+			}
+		}
+
+		private sealed class GridSingleton46
+		{
+			internal static readonly GridSingleton46 Instance = new GridSingleton46();
+
+			internal void Invoke(DownloadForm form)
+			{
+				if (form.myContentBox != null && form.myActiveRow.Index >= 0)
+				{
+					form.myContentBox.InvalidateRow(form.myActiveRow.Index);
+				}
+			}
+		}
+
+		private sealed class ServiceHolder057
+		{
+			internal static readonly ServiceHolder057 Instance = new ServiceHolder057();
+
+			internal void Invoke(DownloadForm form, string message, DateTime started)
+			{
+				form.appendLog(form.verboseOutput ? started.ToString("HH:mm:ss") + "  " + message : message);
+			}
+		}
+
+		private sealed class EmberValleyHolder
+		{
+			internal static readonly EmberValleyHolder Instance = new EmberValleyHolder();
+
+			internal void Invoke(DownloadForm form, string message, DateTime started)
+			{
+				form.appendLog(form.verboseOutput ? message + " in " + (DateTime.Now - started).TotalSeconds.ToString("0.00") + " s" : message);
+			}
+		}
+
+		private sealed class AppendLogHandler
+		{
+			internal static readonly AppendLogHandler Instance = new AppendLogHandler();
+
+			internal void Invoke(DownloadForm form, string text)
+			{
+				if (form.IsDisposed)
+				{
+					return;
+				}
+				if (form.InvokeRequired)
+				{
+					form.BeginInvoke(new Action<string>(form.appendLog), text);
+					return;
+				}
+				form.richText.AppendText(text + Environment.NewLine);
+			}
+		}
+
+		private sealed class StaticHolder089
+		{
+			internal static readonly StaticHolder089 Default = new StaticHolder089();
+
+			internal bool Invoke(DownloadForm form, string titleOfConfirmMsg, string msgToPrompt)
+			{
+				if (form.webClient == null || !form.webClient.IsBusy)
+				{
+					return true;
+				}
+				if (MessageDialogs.Show(form, msgToPrompt, titleOfConfirmMsg, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+				{
+					return false;
+				}
+				form.CancelDownload();
+				return true;
+			}
+		}
+
+		private sealed class FileWatcher
+		{
+			internal static readonly FileWatcher Instance = new FileWatcher();
+
+			internal void Invoke(DownloadForm form)
+			{
+				form.appendLog("Cancelling the download...");
+				form.webClient.CancelAsync();
+			}
+		}
+
+		private sealed class NameResolver
+		{
+			internal static readonly NameResolver Instance = new NameResolver();
+
+			internal void Invoke(DownloadForm form, object sender, FormClosingEventArgs e)
+			{
+				e.Cancel = !form.CancelDownloadIfUserOk("Cancel the download",
+					"The latest version is still downloading. Cancel the download and close?");
+			}
+		}
+
+		private sealed class CancelMarker
+		{
+			internal static readonly CancelMarker Instance = new CancelMarker();
+
+			internal void Invoke(DownloadForm form, bool disposing)
+			{
+				if (disposing)
+				{
+					form.components?.Dispose();
+					form.webClient?.Dispose();
+				}
+				form.disposeBase(disposing);
+			}
+		}
+
+		private sealed class RenameHandler
+		{
+			internal static readonly RenameHandler Instance = new RenameHandler();
+
+			// Unpacks the archive into the transient store through the shell, then moves what it holds into the release folder.
+			internal bool Invoke(DownloadForm form, string releaseFolder, string releaseLibTransientPath, string updateTransZipLocation)
+			{
+				try
+				{
+					Directory.CreateDirectory(releaseLibTransientPath);
+					Folder target = locateShellFolder(releaseLibTransientPath);
+					target.CopyHere(locateShellFolder(updateTransZipLocation).Items(), 4 | 16); // no progress dialog, yes to all
+					foreach (string file in Directory.GetFiles(releaseLibTransientPath, "*", SearchOption.AllDirectories))
+					{
+						string destination = Path.Combine(releaseFolder, file.Substring(releaseLibTransientPath.Length + 1));
+						Directory.CreateDirectory(Path.GetDirectoryName(destination));
+						File.Delete(destination);
+						File.Move(file, destination);
+						if (form.verboseOutput)
+						{
+							form.appendLog("  " + destination);
+						}
+					}
+					return true;
+				}
+				catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is InvalidDataException)
+				{
+					form.appendLog("The release could not be unpacked: " + ex.Message);
+					return false;
+				}
+			}
+		}
+
+		private sealed class KestrelQuarryHolder
+		{
+			internal static readonly KestrelQuarryHolder Instance = new KestrelQuarryHolder();
+
+			internal Folder Invoke(object theFolder)
+			{
+				try
+				{
+					Type shell = Type.GetTypeFromProgID("Shell.Application");
+					if (shell != null)
+					{
+						return (Folder)shell.InvokeMember("NameSpace", BindingFlags.InvokeMethod, null,
+							Activator.CreateInstance(shell), new[] { theFolder });
+					}
+				}
+				catch (NotImplementedException)
+				{
+					// no COM activation here (Mono)
+				}
+				return new Stubs.ShellFolder(Convert.ToString(theFolder));
+			}
+		}
+
+		private sealed class ServiceHolder004
+		{
+			internal static readonly ServiceHolder004 Instance = new ServiceHolder004();
+
+			internal bool Invoke(FileInfo file)
+			{
+				return string.Equals(file.Extension, ".zip", StringComparison.OrdinalIgnoreCase)
+					|| string.Equals(file.Extension, ".tmp", StringComparison.OrdinalIgnoreCase);
+			}
+		}
+
+		private sealed class PrinterHolder
+		{
+			internal static readonly PrinterHolder Instance = new PrinterHolder();
+
+			internal List<string> Invoke(DownloadForm form, string tempFolderExtended)
+			{
+				if (!Directory.Exists(tempFolderExtended))
+				{
+					return new List<string>();
+				}
+				List<string> removed = form.deleteTransientFilesListing(
+					Directory.GetFiles(tempFolderExtended, "*", SearchOption.AllDirectories).ToList());
+				form.deleteEmptyFoldersRecursively(tempFolderExtended);
+				return removed;
+			}
+		}
+
+		private sealed class InstanceHolderEight
+		{
+			internal static readonly InstanceHolderEight Instance = new InstanceHolderEight();
+
+			internal void Invoke(DownloadForm form, string releaseLibTransientPath)
+			{
+				List<string> removed = form.clearShellTransientFiles(releaseLibTransientPath);
+				if (form.verboseOutput && removed.Count > 0)
+				{
+					form.appendLog("Removed " + removed.Count + " transient files from " + releaseLibTransientPath);
+				}
+			}
+		}
+
+		private sealed class InstanceHolderTwentyThree
+		{
+			internal static readonly InstanceHolderTwentyThree Instance = new InstanceHolderTwentyThree();
+
+			internal void Invoke(DownloadForm form, string tempRelLibrary)
+			{
+				foreach (string folder in Directory.GetDirectories(tempRelLibrary))
+				{
+					form.deleteEmptyFoldersRecursively(folder);
+				}
+				if (!Directory.EnumerateFileSystemEntries(tempRelLibrary).Any())
+				{
+					Directory.Delete(tempRelLibrary);
+				}
+			}
+		}
+
+		private sealed class InstanceHolder1023
+		{
+			internal static readonly InstanceHolder1023 Instance = new InstanceHolder1023();
+
+			internal List<string> Invoke(DownloadForm form, List<string> transientFiles)
+			{
+				List<string> removed = new List<string>();
+				foreach (string file in transientFiles)
+				{
+					try
+					{
+						File.Delete(file);
+						removed.Add(file);
+					}
+					catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+					{
+						form.appendLog("Could not remove " + file + ": " + ex.Message);
+					}
+				}
+				return removed;
+			}
+		}
+
+		private sealed class QueueUrlHandler
+		{
+			internal static readonly QueueUrlHandler Instance = new QueueUrlHandler();
+
+			internal void Invoke(DownloadForm form, string updatePath)
+			{
+				foreach (string folder in Directory.GetDirectories(updatePath, "*.tmp"))
+				{
+					form.clearShellTransientFilesInfo(folder);
+				}
+				foreach (string file in form.deleteTransientFilesListing(form.filterTransientFiles(Directory.GetFiles(updatePath).ToList())))
+				{
+					if (form.verboseOutput)
+					{
+						form.appendLog("Removed " + file);
+					}
+				}
+			}
+		}
+
+		private sealed class ColumnHeaderBuilder
+		{
+			internal static readonly ColumnHeaderBuilder Instance = new ColumnHeaderBuilder();
+
+			internal List<string> Invoke(DownloadForm form, List<string> transientFiles)
+			{
+				return transientFiles.Where(file => isTransientFile(new FileInfo(file))).ToList();
+			}
+		}
+
+		private sealed class SetQueueHandler
+		{
+			internal static readonly SetQueueHandler Instance = new SetQueueHandler();
+
+			internal void Invoke(DownloadForm form, List<string> libLocation)
+			{
+				foreach (string location in libLocation.Where(Directory.Exists))
+				{
+					form.cleanUpdateItems(location);
+				}
+			}
+		}
+	}
+}
