@@ -12,7 +12,7 @@ namespace App.Tests
     {
         static GridForm NewForm(params string[][] rows)
         {
-            GridForm form = new GridForm(true);
+            GridForm form = new GridForm();
             form.currentFilePath = Path.Combine(Path.GetTempPath(), "cmd-" + Guid.NewGuid().ToString("N") + ".bps");
             foreach (string[] values in rows)
             {

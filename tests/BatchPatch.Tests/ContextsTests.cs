@@ -12,7 +12,7 @@ namespace App.Tests
     {
         static GridForm NewForm()
         {
-            GridForm form = new GridForm(true);
+            GridForm form = new GridForm();
             form.appDataFolder3 = Path.Combine(Path.GetTempPath(), "ctx-" + Guid.NewGuid().ToString("N"));
             form.historyGrid.Rows.Clear();
             return form;
@@ -45,7 +45,7 @@ namespace App.Tests
                 DateTime time = DateTime.ParseExact(cells[form.historyGrid.Columns["Time"].Index], "yyyy-MM-dd HH:mm", null);
                 Assert.InRange(time, before, DateTime.Now);
 
-                using (GridForm next = new GridForm(true))
+                using (GridForm next = new GridForm())
                 {
                     next.historyGrid.Rows.Clear();
                     next.appDataFolder3 = form.appDataFolder3;

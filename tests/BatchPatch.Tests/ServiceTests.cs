@@ -34,7 +34,7 @@ namespace App.Tests
                 {
                     try
                     {
-                        Form = new GridForm(true);
+                        Form = new GridForm();
                         TcpListener probe = TcpListener.Create(0);
                         probe.Start();
                         Form.servicePort = ((IPEndPoint)probe.LocalEndpoint).Port;
@@ -168,7 +168,7 @@ namespace App.Tests
             string folder = Folder();
             string grid = SaveGrid(folder, "grid.bps", "web01");
             string exe = typeof(GridForm).Assembly.Location, address;
-            using (GridForm form = new GridForm(true))
+            using (GridForm form = new GridForm())
             {
                 address = string.Format(form.endpointAddress1 + form.endpointSuffix1, "localhost", 9776);
             }

@@ -37,7 +37,7 @@ namespace App.Tests
         [Fact]
         public void BuildStampIsTheBuildDatePlusTheTrialAndTheCheckHoldsPastIt()
         {
-            using (GridForm form = new GridForm(true))
+            using (GridForm form = new GridForm())
             {
                 // 1.0.9776.23327: 9776 days and 23327 * 2 s after 0001-01-01, moved 1999 years, plus 90 days.
                 Assert.Equal("2027-1-6-12-57", form.buildStamp);
@@ -52,7 +52,7 @@ namespace App.Tests
         [Fact]
         public void ApplyLayoutOrdersColumnsByTheMapAndFallsBackWhenItDoesNotFit()
         {
-            using (GridForm form = new GridForm(true))
+            using (GridForm form = new GridForm())
             {
                 int count = form.gridView.Columns.Count;
                 string first = form.columnList1[0], last = form.columnList3[form.columnList3.Count - 1];
@@ -72,7 +72,7 @@ namespace App.Tests
         public void LoadSettingsReadsTheUserKey()
         {
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(GridForm.SettingsKey))
-            using (GridForm form = new GridForm(true))
+            using (GridForm form = new GridForm())
             {
                 string[] names = { "UpdateServerUrl", "ServicePort", "AutoSizeColumns" };
                 object[] saved = names.Select(n => key.GetValue(n)).ToArray();
