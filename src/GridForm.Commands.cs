@@ -129,7 +129,7 @@ namespace App
             DataGridView grid = new DataGridView { Dock = DockStyle.Fill };
             foreach (DataGridViewColumn column in mainGrid.Columns)
             {
-                grid.Columns.Add((DataGridViewColumn)column.Clone());
+                grid.Columns.Add(new DataGridViewTextBoxColumn { Name = column.Name, HeaderText = column.HeaderText, Visible = column.Visible, Width = column.Width, DefaultCellStyle = new DataGridViewCellStyle(column.DefaultCellStyle) });
             }
             if (source != null)
             {
@@ -223,6 +223,7 @@ namespace App
             if (Visible)
             {
                 dialog.Filter = "*" + extension + "|*" + extension;
+                dialog.InitialDirectory = path == "" ? "" : Path.GetDirectoryName(path);
                 dialog.FileName = Path.GetFileName(path);
                 path = dialog.ShowDialog(this) == DialogResult.OK ? dialog.FileName : "";
             }

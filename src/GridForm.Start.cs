@@ -299,8 +299,10 @@ namespace App
         /// <summary>Tells the user that the trial has ended; the constructor then ends the program.</summary>
         private void OnStampMismatch()
         {
-            MessageDialogs.Show("The trial of this unregistered copy ended on " + buildStamp + ". BatchPatch will close.", Text, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+            MessageDialogs.Show(TrialEndedText, Text, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
         }
+
+        internal string TrialEndedText => "The trial of this unregistered copy ended on " + buildStamp + ". BatchPatch will close.";
 
         // Checks the update server at start (when runFirstBackgroundTask is on) and opens DownloadForm when a newer release is there.
         private void RunFirstBackgroundTask()

@@ -50,6 +50,11 @@ namespace App
 			if (StartupOptions.IsSilent)
 			{
 				GridForm form = new GridForm();
+				if (SingletonHolder045.Check(form.registrationText, form.buildStamp))
+				{
+					form.ShowError(form.TrialEndedText);
+					LogWriter.Write(ConfigLookup.GetInt32(90620));
+				}
 				System.IntPtr handle = form.Handle;
 				WCFServiceInstance.Serve(form);
 				System.Windows.Forms.Application.Run();

@@ -203,7 +203,7 @@ namespace App
             internal static void Handler(ActionMenuScope scope)
             {
                 GridForm owner = scope.Owner;
-                string path = string.IsNullOrEmpty(owner.currentFilePath) ? owner.CommandFile(new SaveFileDialog(), ".bps") : owner.currentFilePath;
+                string path = owner.CommandFile(new SaveFileDialog(), ".bps");
                 if (path != null)
                 {
                     GridTable(scope.Grid).WriteXml(path, XmlWriteMode.WriteSchema);
@@ -217,7 +217,7 @@ namespace App
             internal static void Handler(ActionMenuScope scope)
             {
                 GridForm owner = scope.Owner;
-                string path = string.IsNullOrEmpty(owner.currentFilePath) ? owner.CommandFile(new OpenFileDialog(), ".bps") : owner.currentFilePath;
+                string path = owner.CommandFile(new OpenFileDialog(), ".bps");
                 if (path != null)
                 {
                     DataTable table = new DataTable();

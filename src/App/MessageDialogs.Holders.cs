@@ -152,6 +152,16 @@ namespace App {
                     Size size = new Size(textWidth + form.Width - form.messageTextBox.Width, textHeight + form.Height - form.messageTextBox.Height);
                     form.Size = new Size(Math.Min(Math.Max(size.Width, form.MinimumSize.Width), form.MaximumSize.Width),
                         Math.Min(Math.Max(size.Height, form.MinimumSize.Height), form.MaximumSize.Height));
+                    // The text box lays the text out by its own measure (Mono's is wider than TextRenderer's and its line taller):
+                    // grow the dialog, up to its maximum size, until no row wraps and the last line is in view.
+                    IntPtr handle = form.messageTextBox.Handle;
+                    RichTextBox box = form.messageTextBox;
+                    while (form.Width < form.MaximumSize.Width && box.GetLineFromCharIndex(box.TextLength) >= rows.Length) {
+                        form.Width += 8;
+                    }
+                    while (form.Height < form.MaximumSize.Height && box.GetPositionFromCharIndex(box.TextLength).Y + box.Font.Height >= box.ClientSize.Height) {
+                        form.Height += 8;
+                    }
                 }
             }
 

@@ -53,11 +53,39 @@ namespace App.Tests
             type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(scope, null);
         }
 
+        // Runs the menu command in the shown window; its file dialog, once up, is read (folder, file name) and answered with `name`.
+        static string[] ChooseFile(GridForm form, string command, string name)
+        {
+            string[] shown = null;
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                    if (dialog == null) return;
+                    timer.Stop();
+                    ComboBox folder = dialog.Controls.OfType<ComboBox>().Single(b => b.GetType().Name == "DirComboBox");
+                    ComboBox file = dialog.Controls.OfType<ComboBox>().Single(b => b.GetType() == typeof(ComboBox) && b.DropDownStyle == ComboBoxStyle.DropDown);
+                    shown = new[] { folder.Text, file.Text };
+                    file.Text = name;
+                    ((Button)dialog.AcceptButton).PerformClick();
+                };
+                timer.Start();
+                Menu(form, command);
+            }
+            return shown;
+        }
+
         [Fact]
-        public void SaveLoadUndoRedoAndClearThroughTheMenu()
+        public void SaveAndLoadAskForTheFileStartingAtTheCurrentOneThenUndoRedoAndClear()
         {
             GridForm form = NewForm(new[] { "web01", "a" }, new[] { "db,02", "b" });
-            Menu(form, "&Save");
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "bps-" + Guid.NewGuid().ToString("N"))).FullName;
+            form.currentFilePath = Path.Combine(folder, "hosts.bps");
+            form.Show();
+            Assert.Equal(new[] { Path.GetFileName(folder), "hosts.bps" }, ChooseFile(form, "&Save", "other.bps"));
+            Assert.Equal(Path.Combine(folder, "other.bps"), form.currentFilePath);
+            Assert.False(File.Exists(Path.Combine(folder, "hosts.bps")));
             DataTable table = new DataTable();
             table.ReadXml(form.currentFilePath);
             Assert.Equal("Grid", table.TableName);
@@ -69,10 +97,11 @@ namespace App.Tests
             Assert.Equal(2, Rows(form));
             Menu(form, "&Redo");
             Assert.Equal(0, Rows(form));
-            Menu(form, "&Load");
+            Assert.Equal(new[] { Path.GetFileName(folder), "other.bps" }, ChooseFile(form, "&Load", "other.bps"));
             Assert.Equal(new[] { "web01", "db,02" }, new[] { Cell(form, 0, 0), Cell(form, 1, 0) });
             Menu(form, "&Undo");
             Assert.Equal(0, Rows(form));
+            form.Close();
         }
 
         [Fact]
@@ -141,6 +170,30 @@ namespace App.Tests
             form.tabMenuItem7.PerformClick();
             Assert.Equal(0, Rows(form));
             Assert.Equal("", form.currentFilePath);
+        }
+
+        [Fact]
+        public void ClosingNewAndDuplicateTabsLeavesTheHostGridDrawingAndSorting()
+        {
+            GridForm form = NewForm(new[] { "web02" }, new[] { "db01" });
+            form.Show();
+            form.tabMenuItem1.PerformClick();
+            DataGridView grid = form.tabControl.SelectedTab.Controls.OfType<DataGridView>().Single();
+            DataGridViewColumn copy = grid.Columns[Col(form, 0)];
+            Assert.Equal(new object[] { form.mainGrid.Columns[Col(form, 0)].Name, "Host", true }, new object[] { copy.Name, copy.HeaderText, copy.Visible });
+            Assert.Equal("yyyy-MM-dd HH:mm", grid.Columns[form.columnList4[0]].DefaultCellStyle.Format);
+            form.tabMenuItem7.PerformClick();
+            form.tabControl.SelectedTab = form.mainTab;
+            form.tabMenuItem3.PerformClick();
+            form.tabControl.SelectedTab = form.mainTab;
+            form.tabMenuItem6.PerformClick();
+
+            form.mainGrid.CurrentCell = form.mainGrid.Rows[0].Cells[Col(form, 0)];
+            Menu(form, "&Sort by Column");
+            Assert.Equal(new[] { "db01", "web02" }, new[] { Cell(form, 0, 0), Cell(form, 1, 0) });
+            form.mainGrid.DrawToBitmap(new System.Drawing.Bitmap(form.mainGrid.Width, form.mainGrid.Height), form.mainGrid.ClientRectangle);
+            Assert.All(form.mainGrid.Columns.Cast<DataGridViewColumn>(), column => Assert.Same(form.mainGrid, column.HeaderCell.DataGridView));
+            form.Close();
         }
 
         [Fact]
