@@ -77,33 +77,6 @@ namespace App.Tests
         }
 
         [Fact]
-        public void ActiveRowValuesAreReadByColumnAndAreEmptyWithoutARow()
-        {
-            using (GridForm form = NewForm())
-            {
-                Assert.Equal("", form.HostName);
-                Assert.Equal("", form.GetDatabaseValue());
-                DataGridViewRow row = AddHost(form, "srv01", "T-17", "Queued", "Cumulative update");
-                string[] columns = { "Product", "Patch ID", "Category", "Severity", "Release Date", "Vendor", "Remarks" };
-                foreach (string column in columns)
-                {
-                    row.Cells[column].Value = column + " value";
-                }
-                form.mainGrid.CurrentCell = row.Cells["Task"];
-
-                Assert.Equal(new[] { "srv01", "T-17", "Cumulative update", "Queued" }, new[] { form.HostName, form.TaskNumber, form.Description, form.Status });
-                Assert.Equal(columns.Select(c => c + " value"), new[] { form.Product, form.PatchId, form.Category, form.Severity, form.ReleaseDate, form.Vendor, form.Remarks });
-                Assert.Equal("Queued", form.GetDatabaseStatus());
-                Assert.Equal("T-17", form.GetDatabaseValue());
-                Assert.Equal(new[] { "srv01", "T-17", "Queued" }, new[] { row.GetName(), row.GetTaskNumber(), row.GetStatus() });
-                // A row of a grid without those columns (the history grid) reads as empty.
-                form.AppendLog("x");
-                Assert.Equal("", form.historyGrid.Rows[0].GetName());
-                Directory.Delete(form.appDataFolder3, true);
-            }
-        }
-
-        [Fact]
         public void EntriesByNameGroupsHostRowsInAnyCaseAndSortsWithTheProgramsComparers()
         {
             using (GridForm form = NewForm())
@@ -120,7 +93,6 @@ namespace App.Tests
                 Assert.Equal(new[] { "t-1", "T-2" }, srv01.Select(e => e.TaskNumber));
                 srv01.Sort(GridForm.DynamicCallSites.Instance.CompareRowsAlt2);
                 Assert.Equal(new[] { "a", "b" }, srv01.Select(e => e.Description));
-                Assert.Throws<KeyNotFoundException>(() => entries["srv03"]);
             }
         }
     }

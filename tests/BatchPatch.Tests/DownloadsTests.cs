@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Runtime.Serialization;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -43,11 +42,10 @@ namespace App.Tests
             return "http://" + IPAddress.Loopback + ":" + port + "/";
         }
 
-        // DownloadForm reads only the main window's data folder and update server setting.
+        // The main window as the program starts it, pointed at the test's data folder and update server.
         private GridForm MainWindow(string server)
         {
-            GridForm main = (GridForm)FormatterServices.GetUninitializedObject(typeof(GridForm));
-            GC.SuppressFinalize(main);
+            GridForm main = new GridForm();
             main.appDataFolder1 = root;
             main.updateServerUrl = server;
             return main;

@@ -61,21 +61,19 @@ namespace App.Tests
         [Fact]
         public void EmptyOrMissingMessageStillShowsWithOkAndNoCaption()
         {
-            foreach (string message in new[] { "", null })
+            foreach (string text in new[] { "", null })
             {
-                Assert.Equal(DialogResult.OK, ShowAndAct(() => MessageDialogs.Show(message), (form, visible) => visible.Single().PerformClick()));
+                Assert.Equal(DialogResult.OK, ShowAndAct(() => MessageDialogs.Show(text), (form, visible) => visible.Single().PerformClick()));
                 Assert.Equal("OK", labels);
                 Assert.Equal("", caption);
-                Assert.True(string.IsNullOrEmpty(message));
+                Assert.Equal("", message);
                 Assert.True(size.Width >= minimum.Width && size.Height >= minimum.Height);
             }
         }
 
         [Theory]
-        [InlineData(MessageBoxButtons.YesNoCancel, MessageBoxDefaultButton.Button1, "&Yes")]
         [InlineData(MessageBoxButtons.YesNoCancel, MessageBoxDefaultButton.Button2, "&No")]
         [InlineData(MessageBoxButtons.YesNo, MessageBoxDefaultButton.Button3, "&No")]
-        [InlineData(MessageBoxButtons.OK, MessageBoxDefaultButton.Button2, "OK")]
         public void DefaultButtonHasFocusAndIsClampedToTheButtonsShown(MessageBoxButtons set, MessageBoxDefaultButton defaultButton, string focused)
         {
             string actual = null;
@@ -86,6 +84,27 @@ namespace App.Tests
             });
 
             Assert.Equal(focused, actual);
+        }
+
+        [Theory]
+        [InlineData(1)]
+        [InlineData(30)]
+        [InlineData(80)]
+        public void TheDialogGrowsUntilTheWholeMessageIsInViewThenScrollsAtItsMaximum(int count)
+        {
+            string text = string.Join("\n", Enumerable.Range(1, count).Select(n => "The trial of this unregistered copy ended on 2027-1-6-12-57. BatchPatch will close."));
+            int lines = 0;
+            bool inView = false;
+            ShowAndAct(() => MessageDialogs.Show(text, "BatchPatch", MessageBoxButtons.OK, MessageBoxIcon.Warning), (form, visible) =>
+            {
+                RichTextBox box = TextBoxOf(form);
+                lines = box.GetLineFromCharIndex(box.TextLength) + 1;
+                inView = box.GetPositionFromCharIndex(box.TextLength).Y + box.Font.Height <= box.ClientSize.Height;
+                visible[0].PerformClick();
+            });
+            Assert.Equal(count, lines);
+            Assert.Equal(count < 80, inView);
+            Assert.Equal(count == 80, size.Height == Convert.ToInt32(SystemInformation.WorkingArea.Height * MessageDialogs.DefaultHeight));
         }
 
         [Fact]

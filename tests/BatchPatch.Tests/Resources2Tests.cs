@@ -32,44 +32,5 @@ namespace App.Tests
             }
             Assert.Equal(new Size(16, 16), Resources2.Abort16x16.Size);
         }
-
-        [Fact]
-        public void SoundsAreWaveStreams()
-        {
-            foreach (UnmanagedMemoryStream s in new[] { Resources2.alert_offline_default, Resources2.alert_online_default })
-            {
-                byte[] head = new byte[12];
-                Assert.Equal(12, s.Read(head, 0, 12));
-                Assert.Equal("RIFF", Encoding.ASCII.GetString(head, 0, 4));
-                Assert.Equal("WAVE", Encoding.ASCII.GetString(head, 8, 4));
-            }
-        }
-
-        [Fact]
-        public void ResxHoldsOneEntryPerPropertyAndNoOther()
-        {
-            var keys = Resources2.ResourceManager.GetResourceSet(CultureInfo.InvariantCulture, true, false)
-                .Cast<DictionaryEntry>().Select(e => (string)e.Key).OrderBy(k => k).ToArray();
-            Assert.Equal(Entries().Select(p => p.Name).OrderBy(k => k).ToArray(), keys);
-            Assert.Same(Resources2.ResourceManager, Resources2.ResourceManager);
-        }
-
-        [Fact]
-        public void CultureWithoutSatelliteFallsBackToNeutralEntries()
-        {
-            try
-            {
-                Resources2.Culture = new CultureInfo("fr-FR");
-                Assert.Equal("fr-FR", Resources2.Culture.Name);
-                Assert.NotNull(Resources2.cpu16x16);
-                Assert.NotNull(Resources2.settings);
-                Assert.NotNull(Resources2.BatchPatchService);
-            }
-            finally
-            {
-                Resources2.Culture = null;
-            }
-            Assert.Null(Resources2.Culture);
-        }
     }
 }

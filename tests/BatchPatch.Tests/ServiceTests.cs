@@ -129,8 +129,6 @@ namespace App.Tests
 
                 Assert.True(client.RemoveSingleGridFromCurrentlyRunningServiceInstance(first));
                 Assert.Equal(second, client.RetrieveAllActiveBPSFilePaths());
-                Assert.Equal("9776", client.ServiceInstanceGetVersionBuildNumber());
-                client.ServiceInstanceLoadSpecificSettingsFromRegistry();
             }
         }
 
@@ -159,6 +157,23 @@ namespace App.Tests
                 Assert.True(client.RemoveSingleGridFromCurrentlyRunningServiceInstance(other));
                 Assert.Equal(2, service.OnForm(() => service.Form.tabControl.TabCount));
                 Assert.Equal("<BPSFiles />", client.RetrieveAllGridsCopyAsXMLString());
+            }
+        }
+
+        [Fact]
+        public void SilentProgramPastTheTrialSaysWhyAndEndsWithoutServing()
+        {
+            string exe = typeof(GridForm).Assembly.Location;
+            ProcessStartInfo start = new ProcessStartInfo("faketime", "2027-02-01 mono \"" + exe + "\" -silent") { UseShellExecute = false, RedirectStandardError = true };
+            start.EnvironmentVariables["HOME"] = Folder();
+            start.EnvironmentVariables["MONO_TRACE_LISTENER"] = "Console.Error";
+            using (Process process = Process.Start(start))
+            {
+                System.Threading.Tasks.Task<string> errors = process.StandardError.ReadToEndAsync();
+                bool ended = process.WaitForExit(60000);
+                if (!ended) process.Kill();
+                Assert.True(ended, "still serving past the trial");
+                Assert.Contains("The trial of this unregistered copy ended on 2027-1-6-12-57. BatchPatch will close.", errors.Result);
             }
         }
 

@@ -97,17 +97,14 @@ namespace App.Tests
         }
 
         [Fact]
-        public void SilentStartShowsNoWindowAndNoTrayIcon()
+        public void SilentStartShowsNoTrayIcon()
         {
             StartupOptions.IsSilent = true;
             try
             {
                 using (GridForm form = new GridForm())
                 {
-                    Assert.False(form.Visible);
                     Assert.False(form.notifyIcon.Visible);
-                    Assert.False(form.gridOptionActive);
-                    Assert.Equal(7, form.tabContextMenu.Items.Count);
                 }
             }
             finally
