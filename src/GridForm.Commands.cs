@@ -127,6 +127,7 @@ namespace App
             tabCounter++;
             TabPage page = new TabPage("Grid " + tabCounter);
             DataGridView grid = new DataGridView { Dock = DockStyle.Fill };
+            // Columns of its own: under Mono a clone shares the Hosts column's header cell, style and cell template.
             foreach (DataGridViewColumn column in mainGrid.Columns)
             {
                 grid.Columns.Add(new DataGridViewTextBoxColumn { Name = column.Name, HeaderText = column.HeaderText, Visible = column.Visible, Width = column.Width, DefaultCellStyle = new DataGridViewCellStyle(column.DefaultCellStyle) });

@@ -154,7 +154,7 @@ namespace App {
                         Math.Min(Math.Max(size.Height, form.MinimumSize.Height), form.MaximumSize.Height));
                     // The text box lays the text out by its own measure (Mono's is wider than TextRenderer's and its line taller):
                     // grow the dialog, up to its maximum size, until no row wraps and the last line is in view.
-                    IntPtr handle = form.messageTextBox.Handle;
+                    IntPtr handle = form.messageTextBox.Handle; // the box lays its text out once it has its window
                     RichTextBox box = form.messageTextBox;
                     while (form.Width < form.MaximumSize.Width && box.GetLineFromCharIndex(box.TextLength) >= rows.Length) {
                         form.Width += 8;

@@ -30,6 +30,7 @@ namespace App.Tests
         public void Dispose()
         {
             answerer?.Dispose();
+            WindowsFormsSynchronizationContext.AutoInstall = true;
             try { Directory.Delete(root, true); } catch (IOException) { }
         }
 
@@ -51,12 +52,24 @@ namespace App.Tests
             return main;
         }
 
+        // Posts to the test's thread: Mono's WindowsFormsSynchronizationContext posts to the thread that made the first one, which may be another
+        // test's, and each new control puts one back unless AutoInstall is off.
+        private sealed class ThisThreadContext : SynchronizationContext
+        {
+            private readonly Control marshal = new Control();
+
+            internal ThisThreadContext() => marshal.CreateControl();
+
+            public override void Post(SendOrPostCallback callback, object state) => marshal.BeginInvoke(callback, new[] { state });
+        }
+
         // Runs the test thread as the program's UI thread, answering the questions DownloadForm asks (its own dialogs) in order.
         private bool Pump(Func<bool> until, int milliseconds = 15000)
         {
             if (answerer == null)
             {
-                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                SynchronizationContext.SetSynchronizationContext(new ThisThreadContext());
                 answerer = new System.Windows.Forms.Timer { Interval = 50 };
                 answerer.Tick += (s, e) =>
                 {
