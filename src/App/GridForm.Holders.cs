@@ -263,6 +263,7 @@ namespace App
                 TabPage page = scope.Grid.Parent as TabPage;
                 if (page != null && page != owner.mainTab && page != owner.historyTab)
                 {
+                    owner.tabControl.SelectedTab = owner.mainTab;
                     owner.tabControl.TabPages.Remove(page);
                     owner.tabColors.Remove(page);
                     page.Dispose();

@@ -182,8 +182,9 @@ namespace App.Tests
             DataGridViewColumn copy = grid.Columns[Col(form, 0)];
             Assert.Equal(new object[] { form.mainGrid.Columns[Col(form, 0)].Name, "Host", true }, new object[] { copy.Name, copy.HeaderText, copy.Visible });
             Assert.Equal("yyyy-MM-dd HH:mm", grid.Columns[form.columnList4[0]].DefaultCellStyle.Format);
+            grid.Select(); // the focus is inside the tab that Close removes
             form.tabMenuItem7.PerformClick();
-            form.tabControl.SelectedTab = form.mainTab;
+            Assert.Same(form.mainTab, form.tabControl.SelectedTab);
             form.tabMenuItem3.PerformClick();
             form.tabControl.SelectedTab = form.mainTab;
             form.tabMenuItem6.PerformClick();
