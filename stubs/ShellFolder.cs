@@ -23,6 +23,14 @@ namespace Stubs
 
         public Shell32.FolderItems Items() => this;
 
+        // The shell's other Folder members, which BatchPatch does not call.
+        object Shell32.Folder.Application => throw new System.NotSupportedException();
+        object Shell32.Folder.Parent => throw new System.NotSupportedException();
+        Shell32.Folder Shell32.Folder.ParentFolder => throw new System.NotSupportedException();
+        Shell32.FolderItem Shell32.Folder.ParseName(string bName) => throw new System.NotSupportedException();
+        void Shell32.Folder.NewFolder(string bName, object vOptions) => throw new System.NotSupportedException();
+        void Shell32.Folder.MoveHere(object vItem, object vOptions) => throw new System.NotSupportedException();
+
         public IEnumerator GetEnumerator()
         {
             List<string> names;
