@@ -236,8 +236,14 @@ namespace App
             string separator = ",";
             int start = grid.Rows.Count - (grid.AllowUserToAddRows ? 1 : 0);
             List<DataGridViewColumn> columns = grid.Columns.Cast<DataGridViewColumn>().Where(column => column.Visible).ToList();
-            foreach (string line in File.ReadAllLines(path))
+            string[] lines = File.ReadAllLines(path);
+            for (int n = 0; n < lines.Length; n++)
             {
+                string line = lines[n];
+                while (line.Count(c => c == '"') % 2 == 1 && n + 1 < lines.Length)
+                {
+                    line += Environment.NewLine + lines[++n]; // a quoted cell goes on over its line break
+                }
                 if (line.StartsWith("sep="))
                 {
                     separator = line.Substring(4);

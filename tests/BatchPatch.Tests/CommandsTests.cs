@@ -107,15 +107,18 @@ namespace App.Tests
         [Fact]
         public void ExportWritesRowsAsWrittenAndImportReadsThemBack()
         {
-            GridForm form = NewForm(new[] { "web01", "say \"hi\"" }, new[] { "db,02", "b" });
+            string lines = "one" + Environment.NewLine + "two";
+            GridForm form = NewForm(new[] { "web01", "say \"hi\"" }, new[] { "db,02", "b" }, new[] { "app03", lines });
             Menu(form, "&Export to CSV...");
             string csv = File.ReadAllText(Path.ChangeExtension(form.currentFilePath, ".csv"));
-            Assert.StartsWith("\"db,02\",b", csv);
+            Assert.StartsWith("app03,\"" + lines + "\",", csv);
+            Assert.Contains(Environment.NewLine + "\"db,02\",b", csv);
             Assert.Contains("web01,\"say \"\"hi\"\"\"", csv);
+            Assert.Equal(csv, CsvExportTable.ExportCsvToString(form.mainGrid));
 
             Menu(form, "C&lear");
             Menu(form, "&Import CSV...");
-            Assert.Equal(new[] { "web01", "say \"hi\"", "db,02", "b" }, new[] { Cell(form, 0, 0), Cell(form, 0, 1), Cell(form, 1, 0), Cell(form, 1, 1) });
+            Assert.Equal(new[] { "web01", "say \"hi\"", "db,02", "b", "app03", lines }, new[] { Cell(form, 0, 0), Cell(form, 0, 1), Cell(form, 1, 0), Cell(form, 1, 1), Cell(form, 2, 0), Cell(form, 2, 1) });
         }
 
         [Fact]

@@ -65,7 +65,7 @@ namespace App
                         try
                         {
                             string text = (dataGridViewRow.Cells[column.Index].Value != null) ? dataGridViewRow.Cells[column.Index].Value.ToString() : "";
-                            if (text.Contains(separator) || text.Contains("\""))
+                            if (text.Contains(separator) || text.Contains("\"") || text.Contains("\r") || text.Contains("\n"))
                             {
                                 text = "\"" + text.Replace("\"", "\"\"") + "\"";
                             }
