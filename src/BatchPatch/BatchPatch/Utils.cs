@@ -28,7 +28,7 @@ namespace App
         public static string ExportCsvToString(DataGridView grid, string separator = ",", Encoding encoding = null)
         {
             string text = null;
-            string text2 = Path.GetTempPath() + "temp.csv";
+            string text2 = Path.GetTempFileName();
             WriteCsv(grid, separator, File.AppendText(text2));
             text = File.ReadAllText(text2);
             File.Delete(text2);
