@@ -2,7 +2,7 @@ namespace App {
     using System.Drawing;
     using static Resources2;
     
-    internal static class DialogHolder2 { private static global::System.Resources.ResourceManager resourceMan; internal static global::System.Resources.ResourceManager Instance() { if (ReferenceEquals(resourceMan, null)) { resourceMan = new global::System.Resources.ResourceManager("App.src.BatchPatch.Resources2", typeof(Resources2).Assembly); } return resourceMan; } }
+    internal static class DialogHolder2 { private static global::System.Resources.ResourceManager resourceMan; internal static global::System.Resources.ResourceManager Instance() { if (ReferenceEquals(resourceMan, null)) { resourceMan = new global::System.Resources.ResourceManager("App.src.App.Resources2", typeof(Resources2).Assembly); } return resourceMan; } }
     internal static class CultureResourceHolder { internal static global::System.Globalization.CultureInfo resourceCulture; internal static global::System.Globalization.CultureInfo Instance() { return resourceCulture; } }
     internal static class GridCommand62 { internal static void Default(global::System.Globalization.CultureInfo value) { CultureResourceHolder.resourceCulture = value; } }
     internal static class SingletonHolder632 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Abort16x16", Culture); } }

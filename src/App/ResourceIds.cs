@@ -5,7 +5,7 @@ namespace App
     {
         private static readonly System.Collections.Generic.Dictionary<int, string> Strings = new System.Collections.Generic.Dictionary<int, string>
         {
-            // src/GeneratedApplication.cs
+            // src/App/GridForm.cs
             { 29667, "False" },
             { 32253, "Information" },
             { 32281, "Error" },
@@ -122,7 +122,7 @@ namespace App
             { 512538, "BatchPatch/Backups" },
             { 512637, "Standard" },
             { 512664, "Enterprise" },
-            // end src/GeneratedApplication.cs
+            // end src/App/GridForm.cs
             // endpoint addresses (IWCFServer)
             { 510572, "net.tcp://{0}:{1}/BatchPatch/" }, { 510655, "net.tcp://{0}:{1}/BatchPatchService/" }, { 54817, "/" },
             { 510692, "ServiceInstance" }, { 510735, "Console" },
@@ -155,12 +155,12 @@ namespace App
             { 825088, "&Riprova" },
             { 825105, "&Ignora" },
             // end src/App/MessageDialogs.cs
-            // src/BatchPatch/BatchPatch/Classes/SC.cs
+            // src/App/UserImpersonation.cs
             { 520428, "." },
-            // end src/BatchPatch/BatchPatch/Classes/SC.cs
-            // src/Source/Windows/UpdateForm.cs
+            // end src/App/UserImpersonation.cs
+            // src/App/DownloadForm.cs
             { 154604, "Update" },
-            // end src/Source/Windows/UpdateForm.cs
+            // end src/App/DownloadForm.cs
         };
 
         [System.Diagnostics.DebuggerNonUserCode]

@@ -5,7 +5,7 @@ namespace App
     {
         private static readonly System.Collections.Generic.Dictionary<int, double> Values = new System.Collections.Generic.Dictionary<int, double>
         {
-            // src/GeneratedApplication.cs
+            // src/App/GridForm.cs
             { 89772, 1 }, { 89776, 4096 }, { 89780, 1 }, { 89784, 28 }, { 89788, 26 }, { 89864, 1 },
             { 89868, 0 }, { 89872, 0 }, { 89876, 3 }, { 89880, 5 }, { 89884, 1 }, { 89888, 0 },
             { 89892, 0 }, { 89896, 10 }, { 89900, 0 }, { 89904, 60 }, { 89908, 100 }, { 89912, 1 },
@@ -41,7 +41,7 @@ namespace App
             { 90624, 1 }, { 90628, 1 }, { 90632, 0 }, { 90636, 0 }, { 90640, 0 }, { 90644, 0 },
             { 90648, 1 }, { 90652, 0 }, { 90656, 0 }, { 90660, 0 }, { 90664, 0 }, { 90668, 0 },
             { 90672, 1 },
-            // end src/GeneratedApplication.cs
+            // end src/App/GridForm.cs
             // endpoint addresses (IWCFServer)
             { 89792, 5 }, { 89796, 0 }, { 89800, 1 }, { 89804, 2 }, { 89808, 3 }, { 89812, 4 },
             { 89816, 5 }, { 89820, 0 }, { 89824, 1 }, { 89828, 2 }, { 89832, 3 }, { 89836, 4 },
@@ -60,24 +60,24 @@ namespace App
             { 163788, 7 },
             { 163792, 0 }, { 163796, 1 }, { 163800, 2 }, { 163804, 3 }, { 163808, 4 }, { 163812, 5 }, { 163816, 6 },
             // end src/App/MessageDialogs.cs
-            // src/BatchPatch/BatchPatch/RRWDS_Dump_Export.cs
+            // src/App/CsvExportTable.cs
             { 92348, 34 }, { 92352, 34 },
             { 92356, 44 }, { 92360, 34 },
             { 92364, 59 }, { 92368, 34 },
             { 92372, 9 }, { 92376, 34 },
             { 92380, 124 }, { 92384, 34 },
-            // end src/BatchPatch/BatchPatch/RRWDS_Dump_Export.cs
-            // src/BatchPatch/BatchPatch/Classes (SC.cs, SH.cs)
+            // end src/App/CsvExportTable.cs
+            // src/App/UserImpersonation.cs, src/App/SafeNativeHandle.cs
             { 92828, 9 },
             { 92832, 3 },
             { 92836, 0 },
             { 92840, 2 },
             { 92868, 1 },
             { 92872, 1 },
-            // end src/BatchPatch/BatchPatch/Classes
-            // src/Source/Windows/UpdateForm.cs
+            // end src/App/UserImpersonation.cs, src/App/SafeNativeHandle.cs
+            // src/App/DownloadForm.cs
             { 160828, 1 },
-            // end src/Source/Windows/UpdateForm.cs
+            // end src/App/DownloadForm.cs
         };
 
         [System.Diagnostics.DebuggerNonUserCode]
