@@ -60,9 +60,9 @@ namespace App
         internal ResultFunc Invoke(ConnectionDescriptor descriptor) => descriptor.Query("SELECT * FROM Win32_Process");
     }
 
-    internal sealed class GridNestedHolder
+    internal sealed class CreateResponseHandler
     {
-        internal static readonly GridNestedHolder Instance = new GridNestedHolder();
+        internal static readonly CreateResponseHandler Instance = new CreateResponseHandler();
         internal ResultFunc Invoke(ConnectionDescriptor descriptor) => descriptor.Query("SELECT * FROM Win32_Service");
     }
 

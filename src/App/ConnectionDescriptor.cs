@@ -39,7 +39,7 @@ namespace App
 
         [System.Diagnostics.DebuggerStepThrough]
         [System.Diagnostics.DebuggerNonUserCode]
-        public ResultFunc CreateSession() => SingletonHolder42.Instance.Invoke(this);
+        public ResultFunc CreateSession() => CreateSessionHandler.Instance.Invoke(this);
 
         [System.Diagnostics.DebuggerStepThrough]
         [System.Diagnostics.DebuggerNonUserCode]
@@ -47,7 +47,7 @@ namespace App
 
         [System.Diagnostics.DebuggerStepThrough]
         [System.Diagnostics.DebuggerNonUserCode]
-        public ResultFunc CreateResponse() => GridNestedHolder.Instance.Invoke(this);
+        public ResultFunc CreateResponse() => CreateResponseHandler.Instance.Invoke(this);
 
         [System.Diagnostics.DebuggerStepThrough]
         [System.Diagnostics.DebuggerNonUserCode]

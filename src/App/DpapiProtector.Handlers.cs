@@ -5,9 +5,9 @@ namespace App
     using System.Security.Cryptography;
     using System.Text;
     
-    internal sealed class Holder55
+    internal sealed class ProtectStringHandler
     {
-        internal static readonly Holder55 Instance = new Holder55();
+        internal static readonly ProtectStringHandler Instance = new ProtectStringHandler();
         
         [DebuggerNonUserCode()]
         [DebuggerStepThrough()]
@@ -17,9 +17,9 @@ namespace App
         }
     }
     
-    internal sealed class ViewSettings
+    internal sealed class UnprotectStringHandler
     {
-        internal static readonly ViewSettings Default = new ViewSettings();
+        internal static readonly UnprotectStringHandler Default = new UnprotectStringHandler();
         
         [DebuggerNonUserCode()]
         [DebuggerStepThrough()]
@@ -29,9 +29,9 @@ namespace App
         }
     }
     
-    internal sealed class ServiceHolder103
+    internal sealed class ProtectBytesHandler
     {
-        internal static readonly ServiceHolder103 Instance = new ServiceHolder103();
+        internal static readonly ProtectBytesHandler Instance = new ProtectBytesHandler();
         
         [DebuggerNonUserCode()]
         [DebuggerStepThrough()]
@@ -41,9 +41,9 @@ namespace App
         }
     }
     
-    internal sealed class SingletonHolder012
+    internal sealed class UnprotectBytesHandler
     {
-        internal static readonly SingletonHolder012 Instance = new SingletonHolder012();
+        internal static readonly UnprotectBytesHandler Instance = new UnprotectBytesHandler();
         
         [DebuggerNonUserCode()]
         [DebuggerStepThrough()]

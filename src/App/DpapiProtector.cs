@@ -10,28 +10,28 @@ namespace App
         [DebuggerStepThrough()]
         public static string Protect(string plainText, DataProtectionScope scope)
         {
-            return Holder55.Instance.Invoke(plainText, scope);
+            return ProtectStringHandler.Instance.Invoke(plainText, scope);
         }
         
         [DebuggerNonUserCode()]
         [DebuggerStepThrough()]
         public static string Unprotect(string protectedText, DataProtectionScope scope)
         {
-            return ViewSettings.Default.Invoke(protectedText, scope);
+            return UnprotectStringHandler.Default.Invoke(protectedText, scope);
         }
         
         [DebuggerNonUserCode()]
         [DebuggerStepThrough()]
         public static byte[] Protect(byte[] plainData, DataProtectionScope scope)
         {
-            return ServiceHolder103.Instance.Invoke(plainData, scope);
+            return ProtectBytesHandler.Instance.Invoke(plainData, scope);
         }
         
         [DebuggerNonUserCode()]
         [DebuggerStepThrough()]
         public static byte[] Unprotect(byte[] protectedData, DataProtectionScope scope)
         {
-            return SingletonHolder012.Instance.Invoke(protectedData, scope);
+            return UnprotectBytesHandler.Instance.Invoke(protectedData, scope);
         }
     }
 }

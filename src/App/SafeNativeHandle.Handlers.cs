@@ -1,8 +1,8 @@
 namespace App
 {
-    internal sealed class GridSingleton50
+    internal sealed class ReleaseHandleHandler
     {
-        internal static readonly GridSingleton50 Instance = new GridSingleton50();
+        internal static readonly ReleaseHandleHandler Instance = new ReleaseHandleHandler();
 
         [System.Diagnostics.DebuggerNonUserCode]
         [System.Diagnostics.DebuggerStepThrough]

@@ -23,6 +23,6 @@ namespace App
 
         [System.Diagnostics.DebuggerNonUserCode]
         [System.Diagnostics.DebuggerStepThrough]
-        protected override bool ReleaseHandle() => GridSingleton50.Instance.Invoke(this);
+        protected override bool ReleaseHandle() => ReleaseHandleHandler.Instance.Invoke(this);
     }
 }

@@ -135,9 +135,9 @@ namespace App
     { protected internal static readonly SingletonHolder41
         Instance = new SingletonHolder41();
         internal static void Start(System.Threading.Thread thread) => thread.Start();
-    } internal sealed class SingletonHolder42
-    { internal static readonly SingletonHolder42 Instance = new
-        SingletonHolder42();
+    } internal sealed class CreateSessionHandler
+    { internal static readonly CreateSessionHandler Instance = new
+        CreateSessionHandler();
         internal ResultFunc Invoke(ConnectionDescriptor descriptor) => descriptor.Query("SELECT * FROM Win32_LogonSession");
     } internal sealed class SingletonHolder43
     { internal static readonly SingletonHolder43 Instance = new

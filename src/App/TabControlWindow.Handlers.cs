@@ -18,9 +18,9 @@ namespace App
             }
         }
 
-        private sealed class GridCommand79
+        private sealed class ProcessTabsHandler
         {
-            internal static readonly GridCommand79 Default = new GridCommand79();
+            internal static readonly ProcessTabsHandler Default = new ProcessTabsHandler();
 
             [System.Diagnostics.DebuggerNonUserCode]
             [System.Diagnostics.DebuggerStepThrough]

@@ -32,7 +32,7 @@ namespace App
 
         [System.Diagnostics.DebuggerStepThrough]
         [System.Diagnostics.DebuggerNonUserCode]
-        private void ProcessTabs() => GridCommand79.Default.Invoke(this);
+        private void ProcessTabs() => ProcessTabsHandler.Default.Invoke(this);
 
         internal int TabCount { [System.Diagnostics.DebuggerNonUserCode] [System.Diagnostics.DebuggerStepThrough] get => TabCountHandler.Instance.Invoke(this); }
     }

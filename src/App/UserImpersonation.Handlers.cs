@@ -2,9 +2,9 @@ namespace App
 {
     public sealed partial class UserImpersonation
     {
-        private sealed class AgentUpgradeScheduler
+        private sealed class UndoImpersonationHandler
         {
-            internal static readonly AgentUpgradeScheduler AgentUpgradeSchedulerInstance = new AgentUpgradeScheduler();
+            internal static readonly UndoImpersonationHandler Instance = new UndoImpersonationHandler();
 
             [System.Diagnostics.DebuggerNonUserCode]
             [System.Diagnostics.DebuggerStepThrough]

@@ -86,6 +86,6 @@ namespace App
 
         [System.Diagnostics.DebuggerNonUserCode]
         [System.Diagnostics.DebuggerStepThrough]
-        public void Dispose() => AgentUpgradeScheduler.AgentUpgradeSchedulerInstance.Invoke(this);
+        public void Dispose() => UndoImpersonationHandler.Instance.Invoke(this);
     }
 }
