@@ -14,9 +14,9 @@ namespace App
             return Uri.TryCreate(path, UriKind.Absolute, out Uri uri) && !uri.IsFile;
         }
 
-        private sealed class Holder10
+        private sealed class UpdateStatusCall
         {
-            internal static readonly Holder10 Instance = new Holder10();
+            internal static readonly UpdateStatusCall Instance = new UpdateStatusCall();
 
             // Writes "<status> <file name>" into the row's status cell (its last cell), on the grid's thread.
             internal void Invoke(GridDownloadTask task, string status, string destinationFilePath)
@@ -69,9 +69,9 @@ namespace App
             }
         }
 
-        private sealed class ServiceHolder074
+        private sealed class ProcessJobCall
         {
-            internal static readonly ServiceHolder074 Instance = new ServiceHolder074();
+            internal static readonly ProcessJobCall Instance = new ProcessJobCall();
 
             // Runs on a pool thread: downloads a URL source, or copies a file while WaitForCopy watches the target grow.
             internal void Invoke(GridDownloadTask task, TransferJob job)
@@ -111,9 +111,9 @@ namespace App
             }
         }
 
-        private sealed class StaticHolder352
+        private sealed class WaitForCopyCall
         {
-            internal static readonly StaticHolder352 Instance = new StaticHolder352();
+            internal static readonly WaitForCopyCall Instance = new WaitForCopyCall();
 
             // Succeeded once the target has the expected size; Failed when it stops growing for expectedTicks.
             internal JobState Invoke(GridDownloadTask task, FileInfo targetFile, FileInfo sourceFile, object previousFile, long expectedSize, long expectedTicks)
@@ -138,9 +138,9 @@ namespace App
             }
         }
 
-        private sealed class GridInfoHolder
+        private sealed class DownloadProgressChangedCall
         {
-            internal static readonly GridInfoHolder Instance = new GridInfoHolder();
+            internal static readonly DownloadProgressChangedCall Instance = new DownloadProgressChangedCall();
 
             internal void Invoke(GridDownloadTask task, object sender, DownloadProgressChangedEventArgs e)
             {

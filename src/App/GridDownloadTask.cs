@@ -50,7 +50,7 @@ namespace App
         [DebuggerNonUserCode]
         public void UpdateStatus(string status, string destinationFilePath)
         {
-            Holder10.Instance.Invoke(this, status, destinationFilePath);
+            UpdateStatusCall.Instance.Invoke(this, status, destinationFilePath);
         }
 
         [DebuggerNonUserCode]
@@ -85,21 +85,21 @@ namespace App
         [DebuggerStepThrough]
         private void ProcessJob(TransferJob job)
         {
-            ServiceHolder074.Instance.Invoke(this, job);
+            ProcessJobCall.Instance.Invoke(this, job);
         }
 
         [DebuggerNonUserCode]
         [DebuggerStepThrough]
         private JobState WaitForCopy(FileInfo targetFile, FileInfo sourceFile, object previousFile, long expectedSize, long expectedTicks)
         {
-            return StaticHolder352.Instance.Invoke(this, targetFile, sourceFile, previousFile, expectedSize, expectedTicks);
+            return WaitForCopyCall.Instance.Invoke(this, targetFile, sourceFile, previousFile, expectedSize, expectedTicks);
         }
 
         [DebuggerStepThrough]
         [DebuggerNonUserCode]
         private void OnDownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
-            GridInfoHolder.Instance.Invoke(this, sender, e);
+            DownloadProgressChangedCall.Instance.Invoke(this, sender, e);
         }
 
         [DebuggerNonUserCode]
