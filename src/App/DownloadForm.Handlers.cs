@@ -78,9 +78,9 @@ namespace App
 			}
 		}
 
-		private sealed class InstanceHolderNine
+		private sealed class LoadVersionInfoHandler
 		{
-			internal static readonly InstanceHolderNine Instance = new InstanceHolderNine();
+			internal static readonly LoadVersionInfoHandler Instance = new LoadVersionInfoHandler();
 
 			internal void Invoke(DownloadForm form)
 			{
@@ -100,9 +100,9 @@ namespace App
 			}
 		}
 
-		private sealed class InstanceHolder72
+		private sealed class LoadVersionInfoCompletedHandler
 		{
-			internal static readonly InstanceHolder72 Instance = new InstanceHolder72();
+			internal static readonly LoadVersionInfoCompletedHandler Instance = new LoadVersionInfoCompletedHandler();
 
 			internal void Invoke(DownloadForm form, IAsyncResult result)
 			{
@@ -126,9 +126,9 @@ namespace App
 			}
 		}
 
-		private sealed class DateRangeFilter
+		private sealed class DisplayVersionInfoHandler
 		{
-			internal static readonly DateRangeFilter Default = new DateRangeFilter();
+			internal static readonly DisplayVersionInfoHandler Default = new DisplayVersionInfoHandler();
 
 			internal void Invoke(DownloadForm form)
 			{
@@ -145,9 +145,9 @@ namespace App
 			}
 		}
 
-		private sealed class InstanceHolderFour
+		private sealed class DownloadLatestVersionHandler
 		{
-			internal static readonly InstanceHolderFour Instance = new InstanceHolderFour();
+			internal static readonly DownloadLatestVersionHandler Instance = new DownloadLatestVersionHandler();
 
 			internal void Invoke(DownloadForm form)
 			{
@@ -178,9 +178,9 @@ namespace App
 			}
 		}
 
-		private sealed class Holder01
+		private sealed class DownloadProgressChangedHandler
 		{
-			internal static readonly Holder01 Instance = new Holder01();
+			internal static readonly DownloadProgressChangedHandler Instance = new DownloadProgressChangedHandler();
 
 			internal void Invoke(DownloadForm form, object sender, DownloadProgressChangedEventArgs e)
 			{
@@ -189,9 +189,9 @@ namespace App
 			}
 		}
 
-		private sealed class ProgressHolder
+		private sealed class DownloadFileCompletedHandler
 		{
-			internal static readonly ProgressHolder Instance = new ProgressHolder();
+			internal static readonly DownloadFileCompletedHandler Instance = new DownloadFileCompletedHandler();
 
 			internal void Invoke(DownloadForm form, object sender, AsyncCompletedEventArgs e)
 			{
@@ -217,9 +217,9 @@ namespace App
 			}
 		}
 
-		private sealed class StaticHolder242
+		private sealed class SetProgressHandler
 		{
-			internal static readonly StaticHolder242 Instance = new StaticHolder242();
+			internal static readonly SetProgressHandler Instance = new SetProgressHandler();
 
 			internal void Invoke(DownloadForm form, int percentage)
 			{
@@ -227,9 +227,9 @@ namespace App
 			}
 		}
 
-		private sealed class ReportTemplateCatalog
+		private sealed class SetRowProgressHandler
 		{
-			internal static readonly ReportTemplateCatalog ReportTemplateCatalogInstance = new ReportTemplateCatalog();
+			internal static readonly SetRowProgressHandler Instance = new SetRowProgressHandler();
 
 			internal void Invoke(DownloadForm form, int percentage)
 			{
@@ -242,9 +242,9 @@ namespace App
 			}
 		}
 
-		private sealed class GridSingleton46
+		private sealed class UpdateProgressForRowHandler
 		{
-			internal static readonly GridSingleton46 Instance = new GridSingleton46();
+			internal static readonly UpdateProgressForRowHandler Instance = new UpdateProgressForRowHandler();
 
 			internal void Invoke(DownloadForm form)
 			{
@@ -255,9 +255,9 @@ namespace App
 			}
 		}
 
-		private sealed class ServiceHolder057
+		private sealed class ReportStartHandler
 		{
-			internal static readonly ServiceHolder057 Instance = new ServiceHolder057();
+			internal static readonly ReportStartHandler Instance = new ReportStartHandler();
 
 			internal void Invoke(DownloadForm form, string message, DateTime started)
 			{
@@ -265,9 +265,9 @@ namespace App
 			}
 		}
 
-		private sealed class EmberValleyHolder
+		private sealed class ReportDurationHandler
 		{
-			internal static readonly EmberValleyHolder Instance = new EmberValleyHolder();
+			internal static readonly ReportDurationHandler Instance = new ReportDurationHandler();
 
 			internal void Invoke(DownloadForm form, string message, DateTime started)
 			{
@@ -294,9 +294,9 @@ namespace App
 			}
 		}
 
-		private sealed class StaticHolder089
+		private sealed class CancelDownloadIfUserOkHandler
 		{
-			internal static readonly StaticHolder089 Default = new StaticHolder089();
+			internal static readonly CancelDownloadIfUserOkHandler Default = new CancelDownloadIfUserOkHandler();
 
 			internal bool Invoke(DownloadForm form, string titleOfConfirmMsg, string msgToPrompt)
 			{
@@ -313,9 +313,9 @@ namespace App
 			}
 		}
 
-		private sealed class FileWatcher
+		private sealed class CancelDownloadHandler
 		{
-			internal static readonly FileWatcher Instance = new FileWatcher();
+			internal static readonly CancelDownloadHandler Instance = new CancelDownloadHandler();
 
 			internal void Invoke(DownloadForm form)
 			{
@@ -324,9 +324,9 @@ namespace App
 			}
 		}
 
-		private sealed class NameResolver
+		private sealed class ClosingEventHandler
 		{
-			internal static readonly NameResolver Instance = new NameResolver();
+			internal static readonly ClosingEventHandler Instance = new ClosingEventHandler();
 
 			internal void Invoke(DownloadForm form, object sender, FormClosingEventArgs e)
 			{
@@ -335,9 +335,9 @@ namespace App
 			}
 		}
 
-		private sealed class CancelMarker
+		private sealed class DisposeHandler
 		{
-			internal static readonly CancelMarker Instance = new CancelMarker();
+			internal static readonly DisposeHandler Instance = new DisposeHandler();
 
 			internal void Invoke(DownloadForm form, bool disposing)
 			{
@@ -350,9 +350,9 @@ namespace App
 			}
 		}
 
-		private sealed class RenameHandler
+		private sealed class TransientStoreMoveHandler
 		{
-			internal static readonly RenameHandler Instance = new RenameHandler();
+			internal static readonly TransientStoreMoveHandler Instance = new TransientStoreMoveHandler();
 
 			// Unpacks the archive into the transient store through the shell, then moves what it holds into the release folder.
 			internal bool Invoke(DownloadForm form, string releaseFolder, string releaseLibTransientPath, string updateTransZipLocation)
@@ -383,9 +383,9 @@ namespace App
 			}
 		}
 
-		private sealed class KestrelQuarryHolder
+		private sealed class LocateShellFolderHandler
 		{
-			internal static readonly KestrelQuarryHolder Instance = new KestrelQuarryHolder();
+			internal static readonly LocateShellFolderHandler Instance = new LocateShellFolderHandler();
 
 			internal Folder Invoke(object theFolder)
 			{
@@ -406,9 +406,9 @@ namespace App
 			}
 		}
 
-		private sealed class ServiceHolder004
+		private sealed class IsTransientFileHandler
 		{
-			internal static readonly ServiceHolder004 Instance = new ServiceHolder004();
+			internal static readonly IsTransientFileHandler Instance = new IsTransientFileHandler();
 
 			internal bool Invoke(FileInfo file)
 			{
@@ -417,9 +417,9 @@ namespace App
 			}
 		}
 
-		private sealed class PrinterHolder
+		private sealed class ClearShellTransientFilesHandler
 		{
-			internal static readonly PrinterHolder Instance = new PrinterHolder();
+			internal static readonly ClearShellTransientFilesHandler Instance = new ClearShellTransientFilesHandler();
 
 			internal List<string> Invoke(DownloadForm form, string tempFolderExtended)
 			{
@@ -434,9 +434,9 @@ namespace App
 			}
 		}
 
-		private sealed class InstanceHolderEight
+		private sealed class ClearShellTransientFilesInfoHandler
 		{
-			internal static readonly InstanceHolderEight Instance = new InstanceHolderEight();
+			internal static readonly ClearShellTransientFilesInfoHandler Instance = new ClearShellTransientFilesInfoHandler();
 
 			internal void Invoke(DownloadForm form, string releaseLibTransientPath)
 			{
@@ -448,9 +448,9 @@ namespace App
 			}
 		}
 
-		private sealed class InstanceHolderTwentyThree
+		private sealed class DeleteEmptyFoldersHandler
 		{
-			internal static readonly InstanceHolderTwentyThree Instance = new InstanceHolderTwentyThree();
+			internal static readonly DeleteEmptyFoldersHandler Instance = new DeleteEmptyFoldersHandler();
 
 			internal void Invoke(DownloadForm form, string tempRelLibrary)
 			{
@@ -465,9 +465,9 @@ namespace App
 			}
 		}
 
-		private sealed class InstanceHolder1023
+		private sealed class DeleteTransientFilesHandler
 		{
-			internal static readonly InstanceHolder1023 Instance = new InstanceHolder1023();
+			internal static readonly DeleteTransientFilesHandler Instance = new DeleteTransientFilesHandler();
 
 			internal List<string> Invoke(DownloadForm form, List<string> transientFiles)
 			{
@@ -488,9 +488,9 @@ namespace App
 			}
 		}
 
-		private sealed class QueueUrlHandler
+		private sealed class CleanUpdateItemsHandler
 		{
-			internal static readonly QueueUrlHandler Instance = new QueueUrlHandler();
+			internal static readonly CleanUpdateItemsHandler Instance = new CleanUpdateItemsHandler();
 
 			internal void Invoke(DownloadForm form, string updatePath)
 			{
@@ -508,9 +508,9 @@ namespace App
 			}
 		}
 
-		private sealed class ColumnHeaderBuilder
+		private sealed class FilterTransientFilesHandler
 		{
-			internal static readonly ColumnHeaderBuilder Instance = new ColumnHeaderBuilder();
+			internal static readonly FilterTransientFilesHandler Instance = new FilterTransientFilesHandler();
 
 			internal List<string> Invoke(DownloadForm form, List<string> transientFiles)
 			{
@@ -518,9 +518,9 @@ namespace App
 			}
 		}
 
-		private sealed class SetQueueHandler
+		private sealed class CleanPatchLibrariesHandler
 		{
-			internal static readonly SetQueueHandler Instance = new SetQueueHandler();
+			internal static readonly CleanPatchLibrariesHandler Instance = new CleanPatchLibrariesHandler();
 
 			internal void Invoke(DownloadForm form, List<string> libLocation)
 			{

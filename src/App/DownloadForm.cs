@@ -54,32 +54,32 @@ namespace App
 
 		private void loadVersionInfoCompleted(IAsyncResult result)
 		{
-			InstanceHolder72.Instance.Invoke(this, result);
+			LoadVersionInfoCompletedHandler.Instance.Invoke(this, result);
 		}
 
 		private void reportStart(string message, DateTime started)
 		{
-			ServiceHolder057.Instance.Invoke(this, message, started);
+			ReportStartHandler.Instance.Invoke(this, message, started);
 		}
 
 		private void reportDuration(string message, DateTime started)
 		{
-			EmberValleyHolder.Instance.Invoke(this, message, started);
+			ReportDurationHandler.Instance.Invoke(this, message, started);
 		}
 
 		private void setProgress(int percentage)
 		{
-			StaticHolder242.Instance.Invoke(this, percentage);
+			SetProgressHandler.Instance.Invoke(this, percentage);
 		}
 
 		private void setRowProgress(int percentage)
 		{
-			ReportTemplateCatalog.ReportTemplateCatalogInstance.Invoke(this, percentage);
+			SetRowProgressHandler.Instance.Invoke(this, percentage);
 		}
 
 		private void loadVersionInfo()
 		{
-			InstanceHolderNine.Instance.Invoke(this);
+			LoadVersionInfoHandler.Instance.Invoke(this);
 		}
 
 		private bool CancelDownloadIfUserOk(
@@ -87,32 +87,32 @@ namespace App
 			string msgToPrompt
 		)
 		{
-			return (StaticHolder089.Default.Invoke(this, titleOfConfirmMsg, msgToPrompt));
+			return (CancelDownloadIfUserOkHandler.Default.Invoke(this, titleOfConfirmMsg, msgToPrompt));
 		}
 
 		private void CancelDownload()
 		{
-			FileWatcher.Instance.Invoke(this);
+			CancelDownloadHandler.Instance.Invoke(this);
 		}
 
 		private void updateProgressForRow()
 		{
-			GridSingleton46.Instance.Invoke(this);
+			UpdateProgressForRowHandler.Instance.Invoke(this);
 		}
 
 		private void displayVersionInfo()
 		{
-			DateRangeFilter.Default.Invoke(this);
+			DisplayVersionInfoHandler.Default.Invoke(this);
 		}
 
 		private void downloadLatestVersionIfOk()
 		{
-			InstanceHolderFour.Instance.Invoke(this);
+			DownloadLatestVersionHandler.Instance.Invoke(this);
 		}
 
 		private static bool isTransientFile(FileInfo file)
 		{
-			return (ServiceHolder004.Instance.Invoke(file));
+			return (IsTransientFileHandler.Instance.Invoke(file));
 		}
 
 		private bool transientStoreMove(
@@ -121,14 +121,14 @@ namespace App
 			string updateTransZipLocation
 		)
 		{
-			return (RenameHandler.Instance.Invoke(
+			return (TransientStoreMoveHandler.Instance.Invoke(
 				this, releaseFolder, releaseLibTransientPath, updateTransZipLocation
 			));
 		}
 
 		private static Folder locateShellFolder(object theFolder)
 		{
-			return (KestrelQuarryHolder.Instance.Invoke(theFolder));
+			return (LocateShellFolderHandler.Instance.Invoke(theFolder));
 		}
 
 		#region copyShellItems
@@ -136,43 +136,43 @@ namespace App
 		private List<string> clearShellTransientFiles(
 			string tempFolderExtended
 		) {
-			return (PrinterHolder.Instance.Invoke(this, tempFolderExtended));
+			return (ClearShellTransientFilesHandler.Instance.Invoke(this, tempFolderExtended));
 		}
 
 		private void clearShellTransientFilesInfo(string releaseLibTransientPath)
 		{
-			InstanceHolderEight.Instance.Invoke(this, releaseLibTransientPath);
+			ClearShellTransientFilesInfoHandler.Instance.Invoke(this, releaseLibTransientPath);
 		}
 
 		private void deleteEmptyFoldersRecursively(string tempRelLibrary)
 		{
-			InstanceHolderTwentyThree.Instance.Invoke(this, tempRelLibrary);
+			DeleteEmptyFoldersHandler.Instance.Invoke(this, tempRelLibrary);
 		}
 
 		private List<string> deleteTransientFilesListing(
 			List<string> transientFiles
 		)
 		{
-			return (InstanceHolder1023.Instance.Invoke(this, transientFiles));
+			return (DeleteTransientFilesHandler.Instance.Invoke(this, transientFiles));
 		}
 
 		private void cleanUpdateItems(
 			string updatePath
 		)
 		{
-			QueueUrlHandler.Instance.Invoke(this, updatePath);
+			CleanUpdateItemsHandler.Instance.Invoke(this, updatePath);
 		}
 
 		private List<string> filterTransientFiles(
 			List<string> transientFiles
 		)
 		{
-			return (ColumnHeaderBuilder.Instance.Invoke(this, transientFiles));
+			return (FilterTransientFilesHandler.Instance.Invoke(this, transientFiles));
 		}
 
 		private void cleanPatchLibrariesLocations(List<string> libLocation)
 		{
-			SetQueueHandler.Instance.Invoke(this, libLocation);
+			CleanPatchLibrariesHandler.Instance.Invoke(this, libLocation);
 		}
 
 		#endregion
@@ -191,21 +191,21 @@ namespace App
 			DownloadProgressChangedEventArgs e
 		)
 		{
-			Holder01.Instance.Invoke(this, sender, e);
+			DownloadProgressChangedHandler.Instance.Invoke(this, sender, e);
 		}
 
 		private void downloadFileCompleted(
 			object sender,
 			AsyncCompletedEventArgs e
 		)  {
-			ProgressHolder.Instance.Invoke(this, sender, e);
+			DownloadFileCompletedHandler.Instance.Invoke(this, sender, e);
 		}
 
 		#region Closing
 
 		private void closingEvent(object sender, FormClosingEventArgs e)
 		{
-			NameResolver.Instance.Invoke(this, sender, e);
+			ClosingEventHandler.Instance.Invoke(this, sender, e);
 		}
 
 		#endregion
@@ -216,7 +216,7 @@ namespace App
 
 		protected override void Dispose(bool disposing)
 		{
-			CancelMarker.Instance.Invoke(this, disposing);
+			DisposeHandler.Instance.Invoke(this, disposing);
 		}
 
 		private void InitializeComponent()
