@@ -182,7 +182,7 @@ namespace App
             }
         }
 
-        private static class HeaderCommands
+        private static class HeaderRowCommands
         {
             internal static void Handler(HeaderRowScope scope)
             {
@@ -190,7 +190,7 @@ namespace App
             }
         }
 
-        private static class HeaderRowCommands
+        private static class ToolbarCommands
         {
             internal static void Handler(ToolbarScope scope)
             {
@@ -198,7 +198,7 @@ namespace App
             }
         }
 
-        private static class ToolbarCommands
+        private static class SaveCommands
         {
             internal static void Handler(ActionMenuScope scope)
             {
@@ -212,7 +212,7 @@ namespace App
             }
         }
 
-        private static class ToolbarActionCommands
+        private static class LoadCommands
         {
             internal static void Handler(ActionMenuScope scope)
             {
@@ -229,7 +229,7 @@ namespace App
             }
         }
 
-        private static class SaveCommands
+        private static class ResetCommands
         {
             internal static void Handler(ActionMenuScope scope)
             {
@@ -246,7 +246,7 @@ namespace App
             }
         }
 
-        private static class LoadCommands
+        private static class RefreshCommands
         {
             internal static void Handler(ActionMenuScope scope)
             {
@@ -255,7 +255,7 @@ namespace App
             }
         }
 
-        private static class ResetCommands
+        private static class CloseCommands
         {
             internal static void Handler(ActionMenuScope scope)
             {
@@ -277,7 +277,7 @@ namespace App
             }
         }
 
-        private static class RefreshCommands
+        private static class PrintMenuCommands
         {
             internal static void Handler(ActionMenuScope scope)
             {
@@ -286,7 +286,7 @@ namespace App
             }
         }
 
-        private static class CloseCommands
+        private static class ExportMenuCommands
         {
             internal static void Handler(ActionMenuScope scope)
             {
@@ -298,7 +298,7 @@ namespace App
             }
         }
 
-        private static class ExportMenuCommands
+        private static class ImportMenuCommands
         {
             internal static void Handler(ActionMenuScope scope)
             {
@@ -311,7 +311,7 @@ namespace App
             }
         }
 
-        private static class ImportMenuCommands
+        private static class SortCommands
         {
             internal static void Handler(ActionMenuScope scope)
             {
@@ -322,7 +322,7 @@ namespace App
             }
         }
 
-        private static class SortCommands
+        private static class FilterMenuCommands
         {
             internal static void Handler(ActionMenuScope scope)
             {

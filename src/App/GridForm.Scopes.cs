@@ -331,7 +331,7 @@ namespace App
 
             internal void Execute()
             {
-                HeaderCommands.Handler(this);
+                HeaderRowCommands.Handler(this);
             }
         }
 
@@ -360,7 +360,7 @@ namespace App
 
             internal void Execute()
             {
-                HeaderRowCommands.Handler(this);
+                ToolbarCommands.Handler(this);
             }
         }
 
@@ -384,52 +384,52 @@ namespace App
 
             internal void Save()
             {
-                ToolbarCommands.Handler(this);
+                SaveCommands.Handler(this);
             }
 
             internal void Load()
             {
-                ToolbarActionCommands.Handler(this);
+                LoadCommands.Handler(this);
             }
 
             internal void Reset()
             {
-                SaveCommands.Handler(this);
+                ResetCommands.Handler(this);
             }
 
             internal void Refresh()
             {
-                LoadCommands.Handler(this);
+                RefreshCommands.Handler(this);
             }
 
             internal void Close()
             {
-                ResetCommands.Handler(this);
+                CloseCommands.Handler(this);
             }
 
             internal void Print()
             {
-                RefreshCommands.Handler(this);
+                PrintMenuCommands.Handler(this);
             }
 
             internal void Export()
             {
-                CloseCommands.Handler(this);
+                ExportMenuCommands.Handler(this);
             }
 
             internal void Import()
             {
-                ExportMenuCommands.Handler(this);
+                ImportMenuCommands.Handler(this);
             }
 
             internal void Sort()
             {
-                ImportMenuCommands.Handler(this);
+                SortCommands.Handler(this);
             }
 
             internal void Filter()
             {
-                SortCommands.Handler(this);
+                FilterMenuCommands.Handler(this);
             }
 
             internal void Select()
