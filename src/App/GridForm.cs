@@ -32,36 +32,36 @@ namespace App
             templateText5 = ResourceIds.GetString(492535);
             templateText6 = ResourceIds.GetString(498519);
             templateText7 = ResourceIds.GetString(504503);
-            buffer = ByteArrayFactory.CreateByteArray(ConfigLookup.GetInt32(89776));
-            sharedState = InstanceCreator.Create();
+            buffer = new byte[ConfigLookup.GetInt32(89776)];
+            sharedState = new System.Collections.Hashtable();
             statusText = "";
             settingEnabled = ConfigLookup.GetInt32(89780) != 0;
             textList1 = new System.Collections.Generic.List<string>();
             syncLock1 = new object();
             syncLock2 = new object();
-            appDataFolder1 = PathBuilder2.Combine(FolderPaths.GetFolderPath((System.Environment.SpecialFolder)ConfigLookup.GetInt32(89784)), ResourceIds.GetString(510487));
-            appDataFolder2 = PathBuilder2.Combine(FolderPaths.GetFolderPath((System.Environment.SpecialFolder)ConfigLookup.GetInt32(89788)), ResourceIds.GetString(510487));
-            serviceHost = new System.ServiceModel.ServiceHost(TypeResolver.FromHandle(TypeHandleProviderOfUsedTypeL.GetTypeHandle()), System.Array.Empty<System.Uri>());
+            appDataFolder1 = System.IO.Path.Combine(System.Environment.GetFolderPath((System.Environment.SpecialFolder)ConfigLookup.GetInt32(89784)), ResourceIds.GetString(510487));
+            appDataFolder2 = System.IO.Path.Combine(System.Environment.GetFolderPath((System.Environment.SpecialFolder)ConfigLookup.GetInt32(89788)), ResourceIds.GetString(510487));
+            serviceHost = new System.ServiceModel.ServiceHost(typeof(WCFServiceInstance), System.Array.Empty<System.Uri>());
             string[] addressParts1 = StringArrayFactory.CreateStringArray(ConfigLookup.GetInt32(89792));
             addressParts1[ConfigLookup.GetInt32(89796)] = ResourceIds.GetString(510572);
-            addressParts1[ConfigLookup.GetInt32(89800)] = IdFormatter.ToText(FirstIdSource.Get());
+            addressParts1[ConfigLookup.GetInt32(89800)] = System.Uri.EscapeDataString(System.Environment.UserDomainName);
             addressParts1[ConfigLookup.GetInt32(89804)] = ResourceIds.GetString(56338);
-            addressParts1[ConfigLookup.GetInt32(89808)] = IdFormatter.ToText(SecondIdSource.Get());
+            addressParts1[ConfigLookup.GetInt32(89808)] = System.Uri.EscapeDataString(System.Environment.UserName);
             addressParts1[ConfigLookup.GetInt32(89812)] = ResourceIds.GetString(54817);
             endpointAddress1 = StringListBuilder.Concat(addressParts1);
             string[] addressParts2 = StringArrayFactory.CreateStringArray(ConfigLookup.GetInt32(89816));
             addressParts2[ConfigLookup.GetInt32(89820)] = ResourceIds.GetString(510572);
-            addressParts2[ConfigLookup.GetInt32(89824)] = IdFormatter.ToText(FirstIdSource.Get());
+            addressParts2[ConfigLookup.GetInt32(89824)] = System.Uri.EscapeDataString(System.Environment.UserDomainName);
             addressParts2[ConfigLookup.GetInt32(89828)] = ResourceIds.GetString(56338);
-            addressParts2[ConfigLookup.GetInt32(89832)] = IdFormatter.ToText(SecondIdSource.Get());
+            addressParts2[ConfigLookup.GetInt32(89832)] = System.Uri.EscapeDataString(System.Environment.UserName);
             addressParts2[ConfigLookup.GetInt32(89836)] = ResourceIds.GetString(54817);
             endpointAddress2 = StringListBuilder.Concat(addressParts2);
             endpointName = "";
             string[] addressParts3 = StringArrayFactory.CreateStringArray(ConfigLookup.GetInt32(89840));
             addressParts3[ConfigLookup.GetInt32(89844)] = ResourceIds.GetString(510655);
-            addressParts3[ConfigLookup.GetInt32(89848)] = IdFormatter.ToText(FirstIdSource.Get());
+            addressParts3[ConfigLookup.GetInt32(89848)] = System.Uri.EscapeDataString(System.Environment.UserDomainName);
             addressParts3[ConfigLookup.GetInt32(89852)] = ResourceIds.GetString(56338);
-            addressParts3[ConfigLookup.GetInt32(89856)] = IdFormatter.ToText(SecondIdSource.Get());
+            addressParts3[ConfigLookup.GetInt32(89856)] = System.Uri.EscapeDataString(System.Environment.UserName);
             addressParts3[ConfigLookup.GetInt32(89860)] = ResourceIds.GetString(54817);
             endpointAddress3 = StringListBuilder.Concat(addressParts3);
             endpointSuffix1 = ResourceIds.GetString(510692);
@@ -106,9 +106,9 @@ namespace App
             runSecondBackgroundTask = ConfigLookup.GetInt32(89996) != 0;
             optionText5 = ResourceIds.GetString(51805);
             optionFlag17 = ConfigLookup.GetInt32(90000) != 0;
-            secureText1 = SecureStringExtensions.ToSecureString(ResourceIds.GetString(510823));
-            secureText2 = SecureStringExtensions.ToSecureString(ResourceIds.GetString(510912));
-            secureText3 = SecureStringExtensions.ToSecureString(ResourceIds.GetString(511042));
+            secureText1 = new System.Net.NetworkCredential(string.Empty, ResourceIds.GetString(510823)).SecurePassword;
+            secureText2 = new System.Net.NetworkCredential(string.Empty, ResourceIds.GetString(510912)).SecurePassword;
+            secureText3 = new System.Net.NetworkCredential(string.Empty, ResourceIds.GetString(511042)).SecurePassword;
             optionValue13 = ConfigLookup.GetInt32(90004);
             optionFlag18 = ConfigLookup.GetInt32(90008) != 0;
             selectedColumn = (GridColumn)ConfigLookup.GetInt32(90012);
@@ -116,7 +116,7 @@ namespace App
             optionText7 = "";
             optionFlag19 = ConfigLookup.GetInt32(90016) != 0;
             optionValue14 = ConfigLookup.GetInt32(90020);
-            retryInterval = IntervalFactory.Create(ConfigLookup.GetInt32(90024));
+            retryInterval = System.TimeSpan.FromSeconds(ConfigLookup.GetInt32(90024));
             optionFlag20 = ConfigLookup.GetInt32(90028) != 0;
             optionValue15 = ConfigLookup.GetInt32(90032);
             optionFlag21 = ConfigLookup.GetInt32(90036) != 0;
@@ -145,7 +145,7 @@ namespace App
             textList5 = new System.Collections.Generic.List<string>();
             textList6 = new System.Collections.Generic.List<string>();
             textList7 = new System.Collections.Generic.List<string>();
-            appDataFolder3 = PathBuilder2.Combine(FolderPaths.GetFolderPath((System.Environment.SpecialFolder)ConfigLookup.GetInt32(90076)), ResourceIds.GetString(511172));
+            appDataFolder3 = System.IO.Path.Combine(System.Environment.GetFolderPath((System.Environment.SpecialFolder)ConfigLookup.GetInt32(90076)), ResourceIds.GetString(511172));
             optionText8 = ResourceIds.GetString(511253);
             optionValue19 = ConfigLookup.GetInt32(90080);
             optionFlag24 = ConfigLookup.GetInt32(90084) != 0;
@@ -245,7 +245,7 @@ namespace App
             optionText24 = ResourceIds.GetString(250996);
             optionText25 = "";
             optionText26 = "";
-            holderInstance = SelfHolder013.Get();
+            holderInstance = System.Security.Principal.WindowsIdentity.GetCurrent();
             optionText27 = ResourceIds.GetString(70453);
             optionFlag30 = ConfigLookup.GetInt32(90376) != 0;
             optionValue26 = ConfigLookup.GetInt32(90380);
@@ -254,7 +254,7 @@ namespace App
             optionText30 = ResourceIds.GetString(511534);
             optionText31 = ResourceIds.GetString(511589);
             optionText32 = "";
-            appDataFolder4 = PathBuilder2.Combine(FolderPaths.GetFolderPath((System.Environment.SpecialFolder)ConfigLookup.GetInt32(90384)), ResourceIds.GetString(511648));
+            appDataFolder4 = System.IO.Path.Combine(System.Environment.GetFolderPath((System.Environment.SpecialFolder)ConfigLookup.GetInt32(90384)), ResourceIds.GetString(511648));
             optionText33 = ResourceIds.GetString(511671);
             optionText34 = ResourceIds.GetString(511748);
             optionText35 = ResourceIds.GetString(511825);
@@ -281,53 +281,53 @@ namespace App
             presetText17 = ResourceIds.GetString(511906);
             presetText18 = ResourceIds.GetString(29667);
             presetText19 = ResourceIds.GetString(103732);
-            System.DateTime now = AmberTundraHolder.Now();
+            System.DateTime now = System.DateTime.Now;
             now = DateShifter.AddDays(ref now, ConfigLookup.GetDouble(90388));
-            dateText1 = DateFormatter.Format(ref now, ResourceIds.GetString(65566));
-            now = AmberTundraHolder.Now();
-            dateText2 = DateFormatter.Format(ref now, ResourceIds.GetString(65566));
+            dateText1 = now.ToString(ResourceIds.GetString(65566));
+            now = System.DateTime.Now;
+            dateText2 = now.ToString(ResourceIds.GetString(65566));
             optionText40 = ResourceIds.GetString(56341);
             optionText41 = "";
             optionText42 = ResourceIds.GetString(511953);
             presetText20 = ResourceIds.GetString(52913);
             presetText21 = ResourceIds.GetString(29667);
-            appDataFolder5 = PathBuilder2.Combine(FolderPaths.GetFolderPath((System.Environment.SpecialFolder)ConfigLookup.GetInt32(90396)), ResourceIds.GetString(511958));
-            appDataFolder6 = PathBuilder2.Combine(FolderPaths.GetFolderPath((System.Environment.SpecialFolder)ConfigLookup.GetInt32(90400)), ResourceIds.GetString(512039));
+            appDataFolder5 = System.IO.Path.Combine(System.Environment.GetFolderPath((System.Environment.SpecialFolder)ConfigLookup.GetInt32(90396)), ResourceIds.GetString(511958));
+            appDataFolder6 = System.IO.Path.Combine(System.Environment.GetFolderPath((System.Environment.SpecialFolder)ConfigLookup.GetInt32(90400)), ResourceIds.GetString(512039));
             optionText43 = ResourceIds.GetString(512134);
-            appDataFolder7 = PathBuilder2.Combine(FolderPaths.GetFolderPath((System.Environment.SpecialFolder)ConfigLookup.GetInt32(90404)), ResourceIds.GetString(512167));
-            appDataFolder8 = PathBuilder2.Combine(FolderPaths.GetFolderPath((System.Environment.SpecialFolder)ConfigLookup.GetInt32(90408)), ResourceIds.GetString(512297));
-            appDataFolder9 = PathBuilder2.Combine(FolderPaths.GetFolderPath((System.Environment.SpecialFolder)ConfigLookup.GetInt32(90412)), ResourceIds.GetString(512406));
-            appDataFolder10 = PathBuilder2.Combine(FolderPaths.GetFolderPath((System.Environment.SpecialFolder)ConfigLookup.GetInt32(90416)), ResourceIds.GetString(512465));
-            appDataFolder11 = PathBuilder2.Combine(FolderPaths.GetFolderPath((System.Environment.SpecialFolder)ConfigLookup.GetInt32(90420)), ResourceIds.GetString(512538));
+            appDataFolder7 = System.IO.Path.Combine(System.Environment.GetFolderPath((System.Environment.SpecialFolder)ConfigLookup.GetInt32(90404)), ResourceIds.GetString(512167));
+            appDataFolder8 = System.IO.Path.Combine(System.Environment.GetFolderPath((System.Environment.SpecialFolder)ConfigLookup.GetInt32(90408)), ResourceIds.GetString(512297));
+            appDataFolder9 = System.IO.Path.Combine(System.Environment.GetFolderPath((System.Environment.SpecialFolder)ConfigLookup.GetInt32(90412)), ResourceIds.GetString(512406));
+            appDataFolder10 = System.IO.Path.Combine(System.Environment.GetFolderPath((System.Environment.SpecialFolder)ConfigLookup.GetInt32(90416)), ResourceIds.GetString(512465));
+            appDataFolder11 = System.IO.Path.Combine(System.Environment.GetFolderPath((System.Environment.SpecialFolder)ConfigLookup.GetInt32(90420)), ResourceIds.GetString(512538));
             syncLock3 = new object();
             syncLock4 = new object();
-            themeColor1 = ColorFactory.FromRgb(ConfigLookup.GetInt32(90424), ConfigLookup.GetInt32(90428), ConfigLookup.GetInt32(90432));
-            themeColor2 = ColorFactory.FromRgb(ConfigLookup.GetInt32(90436), ConfigLookup.GetInt32(90440), ConfigLookup.GetInt32(90444));
-            themeColor3 = ColorFactory.FromRgb(ConfigLookup.GetInt32(90448), ConfigLookup.GetInt32(90452), ConfigLookup.GetInt32(90456));
-            themeColor4 = ColorFactory.FromRgb(ConfigLookup.GetInt32(90460), ConfigLookup.GetInt32(90464), ConfigLookup.GetInt32(90468));
-            themeColor5 = ColorFactory.FromRgb(ConfigLookup.GetInt32(90472), ConfigLookup.GetInt32(90476), ConfigLookup.GetInt32(90480));
-            themeColor6 = ColorFactory.FromRgb(ConfigLookup.GetInt32(90484), ConfigLookup.GetInt32(90488), ConfigLookup.GetInt32(90492));
-            themeColor7 = ColorFactory.FromRgb(ConfigLookup.GetInt32(90496), ConfigLookup.GetInt32(90500), ConfigLookup.GetInt32(90504));
-            component1 = UnknownCategoryHolder.Create();
-            component2 = ComponentFactory2.Create();
-            component3 = ComponentFactory3.Create();
-            component4 = ComponentFactory4.Create();
-            component5 = MenuFactory.Create();
-            component6 = ComponentFactory6.Create();
-            component7 = StaticHolder76.Create();
-            component8 = ComponentFactory8.Create();
-            component9 = ComponentFactory9.Create();
-            component10 = ComponentFactory10.Create();
-            component11 = ComponentFactory11.Create();
-            component12 = ComponentFactory12.Create();
-            component13 = ComponentFactory13.Create();
-            component14 = ComponentFactory14.Create();
-            component15 = GridLimitHolder.Create();
-            component16 = ComponentFactory16.Create();
-            component17 = ComponentFactory17.Create();
-            component18 = DebugToken.Create();
-            component19 = ComponentFactory19.Create();
-            component20 = StaticHolder007.Create();
+            themeColor1 = System.Drawing.Color.FromArgb(ConfigLookup.GetInt32(90424), ConfigLookup.GetInt32(90428), ConfigLookup.GetInt32(90432));
+            themeColor2 = System.Drawing.Color.FromArgb(ConfigLookup.GetInt32(90436), ConfigLookup.GetInt32(90440), ConfigLookup.GetInt32(90444));
+            themeColor3 = System.Drawing.Color.FromArgb(ConfigLookup.GetInt32(90448), ConfigLookup.GetInt32(90452), ConfigLookup.GetInt32(90456));
+            themeColor4 = System.Drawing.Color.FromArgb(ConfigLookup.GetInt32(90460), ConfigLookup.GetInt32(90464), ConfigLookup.GetInt32(90468));
+            themeColor5 = System.Drawing.Color.FromArgb(ConfigLookup.GetInt32(90472), ConfigLookup.GetInt32(90476), ConfigLookup.GetInt32(90480));
+            themeColor6 = System.Drawing.Color.FromArgb(ConfigLookup.GetInt32(90484), ConfigLookup.GetInt32(90488), ConfigLookup.GetInt32(90492));
+            themeColor7 = System.Drawing.Color.FromArgb(ConfigLookup.GetInt32(90496), ConfigLookup.GetInt32(90500), ConfigLookup.GetInt32(90504));
+            component1 = new System.ComponentModel.BackgroundWorker();
+            component2 = new System.ComponentModel.BackgroundWorker();
+            component3 = new System.ComponentModel.BackgroundWorker();
+            component4 = new System.ComponentModel.BackgroundWorker();
+            component5 = new System.Windows.Forms.ContextMenuStrip();
+            component6 = new System.ComponentModel.BackgroundWorker();
+            component7 = new System.ComponentModel.BackgroundWorker();
+            component8 = new System.ComponentModel.BackgroundWorker();
+            component9 = new System.ComponentModel.BackgroundWorker();
+            component10 = new System.ComponentModel.BackgroundWorker();
+            component11 = new System.ComponentModel.BackgroundWorker();
+            component12 = new System.ComponentModel.BackgroundWorker();
+            component13 = new System.ComponentModel.BackgroundWorker();
+            component14 = new System.ComponentModel.BackgroundWorker();
+            component15 = new System.ComponentModel.BackgroundWorker();
+            component16 = new System.ComponentModel.BackgroundWorker();
+            component17 = new System.ComponentModel.BackgroundWorker();
+            component18 = new System.ComponentModel.BackgroundWorker();
+            component19 = new System.ComponentModel.BackgroundWorker();
+            component20 = new System.ComponentModel.BackgroundWorker();
             optionText44 = ResourceIds.GetString(49293);
             textList8 = new System.Collections.Generic.List<string>();
             syncLock5 = new object();
@@ -335,34 +335,33 @@ namespace App
             optionText45 = "";
             syncLock6 = new object();
             InitializeComponent();
-            string columnOrder = columnOrderText;
-            char[] separators = CharArrayFactory.CreateCharArray(ConfigLookup.GetInt32(90508));
+            char[] separators = new char[ConfigLookup.GetInt32(90508)];
             separators[ConfigLookup.GetInt32(90512)] = (char)ConfigLookup.GetInt32(90516);
-            string[] parts = StringSplitter.Split(columnOrder, separators);
-            string[] indexLookup = StringArrayFactory.CreateStringArray((int)ArrayLength.Of(parts) + ConfigLookup.GetInt32(90520));
+            string[] parts = columnOrderText.Split(separators);
+            string[] indexLookup = StringArrayFactory.CreateStringArray(parts.Length + ConfigLookup.GetInt32(90520));
             int index = ConfigLookup.GetInt32(90524);
-            while (index < (int)ArrayLength.Of(parts))
+            while (index < parts.Length)
             {
-                indexLookup[(int)NumberParser.Parse(parts[index])] = ValueReader.ToText(ref index);
+                indexLookup[(int)long.Parse(parts[index], System.Globalization.CultureInfo.InvariantCulture)] = ValueReader.ToText(ref index);
                 index += ConfigLookup.GetInt32(90528);
             }
-            columnIndexMap = ConfigReader.Read(ResourceIds.GetString(96742), indexLookup);
+            columnIndexMap = string.Join(ResourceIds.GetString(96742), indexLookup);
             initialColumnIndexMap = columnIndexMap;
             childWindow = isChildWindow;
             try
             {
-                LanternPebbleHolder.SetIcon(notifyIcon, ExtractIcon(AssemblyLocation.Get(AssemblySource.Get())));
+                notifyIcon.Icon = ExtractIcon(System.Reflection.Assembly.GetEntryAssembly().Location);
             }
             catch (System.Exception)
             {
             }
-            InstanceHolder505.Set(InstanceHolder155.Get(gridView), ConfigLookup.GetInt32(90532));
+            gridView.RowTemplate.Height = ConfigLookup.GetInt32(90532);
             mainGrid = gridView;
-            GridFlagSetter.Set(gridView, ConfigLookup.GetInt32(90536) != 0);
+            gridView.AllowUserToOrderColumns = ConfigLookup.GetInt32(90536) != 0;
             GridRow template = CreateDefaultTemplate();
             defaultTemplate = template;
             activeTemplate = template;
-            InstanceHolder263.Add(PaletteToken.Get(this), template);
+            templates.Add(template);
             InitializeLayout();
             InitializeMenus();
             System.Version version = TimeFormatter.GetVersion(AssemblyNameReader.Get(ExecutingAssembly.Get()));
@@ -407,7 +406,7 @@ namespace App
             }
             catch (System.Exception ex)
             {
-                ShowError(ErrorMessage.Get(ex));
+                ShowError(ex.Message);
             }
             ApplyLayout();
             ApplyColor(themeColor1);
@@ -428,52 +427,52 @@ namespace App
                 if (runFirstBackgroundTask)
                 {
                     System.Threading.Thread firstWorker = new System.Threading.Thread(new System.Threading.ThreadStart(RunFirstBackgroundTask));
-                    ThreadFactory.SetBackground(firstWorker, ConfigLookup.GetInt32(90624) != 0);
-                    SingletonHolder41.Start(firstWorker);
+                    firstWorker.IsBackground = ConfigLookup.GetInt32(90624) != 0;
+                    firstWorker.Start();
                 }
                 if (runSecondBackgroundTask)
                 {
                     System.Threading.Thread secondWorker = new System.Threading.Thread(new System.Threading.ThreadStart(RunSecondBackgroundTask));
-                    ThreadFactory.SetBackground(secondWorker, ConfigLookup.GetInt32(90628) != 0);
-                    SingletonHolder41.Start(secondWorker);
+                    secondWorker.IsBackground = ConfigLookup.GetInt32(90628) != 0;
+                    secondWorker.Start();
                 }
             }
-            System.Collections.Hashtable gridSettings = HashtableCaster.CastToHashtable(TagReader.Get(mainGrid));
-            bool setting = BoolParser.Parse(StringCaster.Cast(StaticHolder048.Get(gridSettings, ResourceIds.GetString(56796))));
+            System.Collections.Hashtable gridSettings = (System.Collections.Hashtable)mainGrid.Tag;
+            bool setting = bool.Parse((string)gridSettings[ResourceIds.GetString(56796)]);
             if (StartupOptions.IsSilent || childWindow)
             {
                 setting = ConfigLookup.GetInt32(90632) != 0;
                 gridOptionActive = ConfigLookup.GetInt32(90636) != 0;
-                WindowLocation.Set(floatingPanel, new System.Drawing.Point(ConfigLookup.GetInt32(90640), ConfigLookup.GetInt32(90644)));
+                floatingPanel.Location = new System.Drawing.Point(ConfigLookup.GetInt32(90640), ConfigLookup.GetInt32(90644));
             }
             if (gridOptionActive)
             {
                 setting = ConfigLookup.GetInt32(90648) != 0;
-                HashtableWriter.Set(gridSettings, ResourceIds.GetString(56796), SelfHolder059.ToText(ref setting));
+                gridSettings[ResourceIds.GetString(56796)] = setting.ToString();
                 ApplyGridSetting(mainGrid);
             }
             else
             {
                 setting = ConfigLookup.GetInt32(90652) != 0;
-                HashtableWriter.Set(gridSettings, ResourceIds.GetString(56796), SelfHolder059.ToText(ref setting));
+                gridSettings[ResourceIds.GetString(56796)] = setting.ToString();
             }
-            highlightStyle1 = new System.Windows.Forms.DataGridViewCellStyle(GridColumnSource.GetDefaultCellStyle(mainGrid));
-            SessionTracker.SetBackColor(highlightStyle1, StyleColorSource.Get());
-            SelectionColorSetter.Set(highlightStyle1, StyleColorSource.Get());
-            FontSetter.Set(highlightStyle1, new System.Drawing.Font(RowStyleCache.GetFont(GridColumnSource.GetDefaultCellStyle(mainGrid)), (System.Drawing.FontStyle)ConfigLookup.GetInt32(90656)));
-            highlightStyle2 = new System.Windows.Forms.DataGridViewCellStyle(GridColumnSource.GetDefaultCellStyle(mainGrid));
-            SessionTracker.SetBackColor(highlightStyle2, LayoutManager2.Get());
-            SelectionColorSetter.Set(highlightStyle2, LayoutManager2.Get());
-            FontSetter.Set(highlightStyle2, new System.Drawing.Font(RowStyleCache.GetFont(GridColumnSource.GetDefaultCellStyle(mainGrid)), (System.Drawing.FontStyle)ConfigLookup.GetInt32(90660)));
-            highlightStyle3 = new System.Windows.Forms.DataGridViewCellStyle(GridColumnSource.GetDefaultCellStyle(mainGrid));
-            SessionTracker.SetBackColor(highlightStyle3, SelfHolder106.Get());
-            SelectionColorSetter.Set(highlightStyle3, SelfHolder106.Get());
-            FontSetter.Set(highlightStyle3, new System.Drawing.Font(RowStyleCache.GetFont(GridColumnSource.GetDefaultCellStyle(mainGrid)), (System.Drawing.FontStyle)ConfigLookup.GetInt32(90664)));
-            highlightStyle4 = new System.Windows.Forms.DataGridViewCellStyle(GridColumnSource.GetDefaultCellStyle(mainGrid));
-            SessionTracker.SetBackColor(highlightStyle4, CredentialHolder.Get());
-            SelectionColorSetter.Set(highlightStyle4, CredentialHolder.Get());
-            FontSetter.Set(highlightStyle4, new System.Drawing.Font(RowStyleCache.GetFont(GridColumnSource.GetDefaultCellStyle(mainGrid)), (System.Drawing.FontStyle)ConfigLookup.GetInt32(90668)));
-            gridFont = new System.Drawing.Font(RowStyleCache.GetFont(GridColumnSource.GetDefaultCellStyle(mainGrid)), (System.Drawing.FontStyle)ConfigLookup.GetInt32(90672));
+            highlightStyle1 = new System.Windows.Forms.DataGridViewCellStyle(mainGrid.DefaultCellStyle);
+            highlightStyle1.BackColor = System.Drawing.Color.LightGreen;
+            highlightStyle1.SelectionBackColor = System.Drawing.Color.LightGreen;
+            highlightStyle1.Font = new System.Drawing.Font(mainGrid.DefaultCellStyle.Font, (System.Drawing.FontStyle)ConfigLookup.GetInt32(90656));
+            highlightStyle2 = new System.Windows.Forms.DataGridViewCellStyle(mainGrid.DefaultCellStyle);
+            highlightStyle2.BackColor = System.Drawing.Color.Khaki;
+            highlightStyle2.SelectionBackColor = System.Drawing.Color.Khaki;
+            highlightStyle2.Font = new System.Drawing.Font(mainGrid.DefaultCellStyle.Font, (System.Drawing.FontStyle)ConfigLookup.GetInt32(90660));
+            highlightStyle3 = new System.Windows.Forms.DataGridViewCellStyle(mainGrid.DefaultCellStyle);
+            highlightStyle3.BackColor = System.Drawing.Color.LightCoral;
+            highlightStyle3.SelectionBackColor = System.Drawing.Color.LightCoral;
+            highlightStyle3.Font = new System.Drawing.Font(mainGrid.DefaultCellStyle.Font, (System.Drawing.FontStyle)ConfigLookup.GetInt32(90664));
+            highlightStyle4 = new System.Windows.Forms.DataGridViewCellStyle(mainGrid.DefaultCellStyle);
+            highlightStyle4.BackColor = System.Drawing.Color.LightSkyBlue;
+            highlightStyle4.SelectionBackColor = System.Drawing.Color.LightSkyBlue;
+            highlightStyle4.Font = new System.Drawing.Font(mainGrid.DefaultCellStyle.Font, (System.Drawing.FontStyle)ConfigLookup.GetInt32(90668));
+            gridFont = new System.Drawing.Font(mainGrid.DefaultCellStyle.Font, (System.Drawing.FontStyle)ConfigLookup.GetInt32(90672));
         }
     }
 }

@@ -134,7 +134,6 @@ namespace App
     } internal sealed class SingletonHolder41
     { protected internal static readonly SingletonHolder41
         Instance = new SingletonHolder41();
-        internal static void Start(System.Threading.Thread thread) => thread.Start();
     } internal sealed class CreateSessionHandler
     { internal static readonly CreateSessionHandler Instance = new
         CreateSessionHandler();
