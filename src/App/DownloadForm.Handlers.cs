@@ -23,35 +23,6 @@ namespace App
 			base.Dispose(disposing);
 		}
 
-		private static class ComponentHost
-		{
-			internal static void ApplyIcon(Form form, Icon icon)
-			{
-				form.Icon = icon;
-			}
-		}
-
-		private static class FalconXenonHolder
-		{
-			internal static string GetIconName()
-			{
-				return Application.ExecutablePath;
-			}
-		}
-
-		private static class StaticHolder119
-		{
-			internal static IAsyncResult BeginInvoke(LoadStartedHandler handler, AsyncCallback callback, object state)
-			{
-				return handler.BeginInvoke(callback, state);
-			}
-		}
-
-		private static class AsyncStateProvider
-		{
-			internal static object State => null;
-		}
-
 		private sealed class ComponentInitializer
 		{
 			internal static readonly ComponentInitializer Instance = new ComponentInitializer();

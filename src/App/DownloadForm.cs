@@ -29,22 +29,19 @@ namespace App
 			myContentBox = contentBox;
 			myActiveRow = activeRow;
 
-			ComponentHost.ApplyIcon(
-				this, GridForm.LoadIcon(FalconXenonHolder.GetIconName())
-			);
+			this.Icon = GridForm.LoadIcon(Application.ExecutablePath);
 
 			schema = theSchema;
 
-			workingPath = PathBuilder2.Combine(
+			workingPath = Path.Combine(
 				mainForm.DataFolder, ResourceIds.GetString(154604)
 			);
 
 			verboseOutput = ConfigLookup.GetValue(160828) != 0;
 
-			StaticHolder119.BeginInvoke(
-				new LoadStartedHandler(loadVersionInfo),
+			new LoadStartedHandler(loadVersionInfo).BeginInvoke(
 				new AsyncCallback(loadVersionInfoCompleted),
-				AsyncStateProvider.State
+				null
 			);
 		}
 

@@ -1,37 +1,12 @@
 using System;
 using System.Diagnostics;
 using System.Drawing;
-using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 
 namespace App {
     public sealed partial class MessageDialogs {
-        private static class DefaultHolder27 {
-            internal static Font Invoke() {
-                return SystemFonts.MessageBoxFont;
-            }
-        }
-
         private sealed partial class MessageForm {
-            private static class DefaultButtonSetting {
-                internal static CultureInfo Invoke() {
-                    return CultureInfo.CurrentUICulture;
-                }
-            }
-
-            private static class KeyPreviewProxy {
-                internal static void Invoke(Form form, bool value) {
-                    form.KeyPreview = value;
-                }
-            }
-
-            private static class KeyDownHookProxy {
-                internal static void Invoke(Form form, KeyEventHandler handler) {
-                    form.KeyDown += handler;
-                }
-            }
-
             private sealed class FormLayoutProxy {
                 internal static readonly FormLayoutProxy Instance = new FormLayoutProxy();
 

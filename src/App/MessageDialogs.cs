@@ -6,7 +6,7 @@ namespace App {
     public sealed partial class MessageDialogs {
         public static double DefaultWidth = ConfigLookup.GetDouble(92628);
         public static double DefaultHeight = ConfigLookup.GetDouble(92636);
-        public static Font DefaultFont = DefaultHolder27.Invoke();
+        public static Font DefaultFont = SystemFonts.MessageBoxFont;
 
         public static DialogResult Show(string message) {
             return MessageForm.Show(null, Convert.ToString(message), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1);
@@ -89,10 +89,10 @@ namespace App {
 
             private MessageForm() {
                 this.InitializeComponent() ;
-                bool success = Enum.TryParse<ButtonSet>(SingletonHolder61.ToText(DefaultButtonSetting.Invoke()) , out buttonSet
+                Enum.TryParse<ButtonSet>(System.Globalization.CultureInfo.CurrentUICulture.TwoLetterISOLanguageName , out buttonSet
                     );
-                KeyPreviewProxy.Invoke(this, ConfigLookup.GetInt32(163688) != 0);
-                KeyDownHookProxy.Invoke(this, new KeyEventHandler(Form_KeyDown));
+                this.KeyPreview = ConfigLookup.GetInt32(163688) != 0;
+                this.KeyDown += new KeyEventHandler(Form_KeyDown);
             }
 
             static MessageForm() {

@@ -204,7 +204,6 @@ namespace App
     } internal sealed class SingletonHolder61
     { protected internal static readonly SingletonHolder61
         Instance = new SingletonHolder61();
-        internal static string ToText(System.Globalization.CultureInfo culture) => culture.TwoLetterISOLanguageName;
     } internal sealed class SingletonHolder62
     { internal static readonly SingletonHolder62 Instance = new
         SingletonHolder62();
