@@ -239,8 +239,8 @@ namespace App {
                 }
             }
 
-            private sealed class StaticHolder992 {
-                internal static readonly StaticHolder992 Instance = new StaticHolder992();
+            private sealed class ShowProxy {
+                internal static readonly ShowProxy Instance = new ShowProxy();
 
                 internal DialogResult Invoke(IWin32Window owner, string message, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) {
                     using (MessageForm form = new MessageForm()) {

@@ -130,7 +130,7 @@ namespace App {
             }
 
             private static string[] SplitLines(string text) {
-                return SingletonHolder53.Instance.Invoke(text);
+                return SplitLinesProxy.Instance.Invoke(text);
             }
 
             private string GetRoleText(ButtonRole role) {
@@ -192,7 +192,7 @@ namespace App {
             }
 
             public static DialogResult Show(IWin32Window owner, string message, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) {
-                return StaticHolder992.Instance.Invoke(owner, message, caption, buttons, icon, defaultButton);
+                return ShowProxy.Instance.Invoke(owner, message, caption, buttons, icon, defaultButton);
             }
 
         }

@@ -170,9 +170,9 @@ namespace App
     { internal static readonly SingletonHolder52
         Instance = new SingletonHolder52();
         internal System.Drawing.Bitmap Invoke() { return (System.Drawing.Bitmap)Resources2.ResourceManager.GetObject("JobQueueAdvancedPlay16x16", Resources2.Culture); }
-    } internal sealed class SingletonHolder53
-    { internal static readonly SingletonHolder53
-        Instance = new SingletonHolder53();
+    } internal sealed class SplitLinesProxy
+    { internal static readonly SplitLinesProxy
+        Instance = new SplitLinesProxy();
         internal string[] Invoke(string text) => text?.Split('\n');
     } internal sealed class SingletonHolder54
     { internal static readonly SingletonHolder54
