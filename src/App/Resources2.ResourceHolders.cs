@@ -2,189 +2,189 @@ namespace App {
     using System.Drawing;
     using static Resources2;
     
-    internal static class DialogHolder2 { private static global::System.Resources.ResourceManager resourceMan; internal static global::System.Resources.ResourceManager Instance() { if (ReferenceEquals(resourceMan, null)) { resourceMan = new global::System.Resources.ResourceManager("App.src.App.Resources2", typeof(Resources2).Assembly); } return resourceMan; } }
+    internal static class ResourceManagerHolder { private static global::System.Resources.ResourceManager resourceMan; internal static global::System.Resources.ResourceManager Instance() { if (ReferenceEquals(resourceMan, null)) { resourceMan = new global::System.Resources.ResourceManager("App.src.App.Resources2", typeof(Resources2).Assembly); } return resourceMan; } }
     internal static class CultureResourceHolder { internal static global::System.Globalization.CultureInfo resourceCulture; internal static global::System.Globalization.CultureInfo Instance() { return resourceCulture; } }
-    internal static class GridCommand62 { internal static void Default(global::System.Globalization.CultureInfo value) { CultureResourceHolder.resourceCulture = value; } }
-    internal static class SingletonHolder632 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Abort16x16", Culture); } }
-    internal static class InstanceHolderSeven { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("AddHosts16x16", Culture); } }
-    internal static class ResultExporter { internal static Bitmap Default() { return (Bitmap)ResourceManager.GetObject("AddHostsFromAD16x16", Culture); } }
-    internal static class KestrelValleyHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("ADSync16x16", Culture); } }
+    internal static class CultureResourceSetter { internal static void Set(global::System.Globalization.CultureInfo value) { CultureResourceHolder.resourceCulture = value; } }
+    internal static class AbortResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Abort16x16", Culture); } }
+    internal static class AddHostsResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("AddHosts16x16", Culture); } }
+    internal static class AddHostsFromADResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("AddHostsFromAD16x16", Culture); } }
+    internal static class ADSyncResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("ADSync16x16", Culture); } }
     internal static class InstanceHolder792 { internal static global::System.IO.UnmanagedMemoryStream Instance() { return ResourceManager.GetStream("alert_offline_default", Culture); } }
     internal static class GridSingleton02 { internal static global::System.IO.UnmanagedMemoryStream Instance() { return ResourceManager.GetStream("alert_online_default", Culture); } }
-    internal static class StaticHolder902 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("arrow2DoubleDown_16x16", Culture); } }
+    internal static class Arrow2DoubleDownResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("arrow2DoubleDown_16x16", Culture); } }
     internal static class Arrow2DoubleLeftResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("arrow2DoubleLeft_16x16", Culture); } }
-    internal static class InstanceHolder073 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("arrow2DoubleRight_16x16", Culture); } }
-    internal static class SingletonHolder1112 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("arrow2DoubleUp_16x16", Culture); } }
-    internal static class LoggerToken { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("arrow2Down_16x16", Culture); } }
-    internal static class FallbackToken { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("arrow2Right_16x16", Culture); } }
-    internal static class InstanceHolder783 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("arrow2Up_16x16", Culture); } }
-    internal static class InstanceHolder094 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("arrowLeft_16x16", Culture); } }
-    internal static class Holder42 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("bandaid_16x16", Culture); } }
-    internal static class SingletonHolder98 { internal static Icon Instance() { return (Icon)ResourceManager.GetObject("BandaidServiceIcon_16x16", Culture); } }
-    internal static class StaticHolder087 { internal static Bitmap Default() { return (Bitmap)ResourceManager.GetObject("BandaidServicePng_16x16", Culture); } }
-    internal static class EnvelopeToken { internal static byte[] Instance() { return (byte[])ResourceManager.GetObject("BatchPatchRemoteAgent", Culture); } }
-    internal static class SingletonHolder67 { internal static byte[] Instance() { return (byte[])ResourceManager.GetObject("BatchPatchService", Culture); } }
+    internal static class Arrow2DoubleRightResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("arrow2DoubleRight_16x16", Culture); } }
+    internal static class Arrow2DoubleUpResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("arrow2DoubleUp_16x16", Culture); } }
+    internal static class Arrow2DownResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("arrow2Down_16x16", Culture); } }
+    internal static class Arrow2RightResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("arrow2Right_16x16", Culture); } }
+    internal static class Arrow2UpResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("arrow2Up_16x16", Culture); } }
+    internal static class ArrowLeftResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("arrowLeft_16x16", Culture); } }
+    internal static class BandaidResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("bandaid_16x16", Culture); } }
+    internal static class BandaidServiceIconResourceHolder { internal static Icon Instance() { return (Icon)ResourceManager.GetObject("BandaidServiceIcon_16x16", Culture); } }
+    internal static class BandaidServicePngResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("BandaidServicePng_16x16", Culture); } }
+    internal static class BatchPatchRemoteAgentResourceHolder { internal static byte[] Instance() { return (byte[])ResourceManager.GetObject("BatchPatchRemoteAgent", Culture); } }
+    internal static class BatchPatchServiceResourceHolder { internal static byte[] Instance() { return (byte[])ResourceManager.GetObject("BatchPatchService", Culture); } }
     internal static class BellResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("bell_14x14", Culture); } }
-    internal static class StaticHolder1182 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("black_white_circle_16x16", Culture); } }
+    internal static class BlackWhiteCircleResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("black_white_circle_16x16", Culture); } }
     internal static class Blue2ResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Blue2_20x20", Culture); } }
-    internal static class LayoutManager { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Blue20x20", Culture); } }
-    internal static class WorkstationGroupResolver { internal static Bitmap WorkstationGroupResolverInstance() { return (Bitmap)ResourceManager.GetObject("BreakOutOfWaitLoop16x16", Culture); } }
-    internal static class PulseToken { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("cancel_b_w_14x14", Culture); } }
-    internal static class BillingHolder { internal static Bitmap DefaultInstance() { return (Bitmap)ResourceManager.GetObject("ChatMessage16x16", Culture); } }
+    internal static class BlueResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Blue20x20", Culture); } }
+    internal static class BreakOutOfWaitLoopResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("BreakOutOfWaitLoop16x16", Culture); } }
+    internal static class CancelBWResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("cancel_b_w_14x14", Culture); } }
+    internal static class ChatMessageResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("ChatMessage16x16", Culture); } }
     internal static class ClearResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Clear20x20", Culture); } }
-    internal static class InstanceHolder016 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("ClearBrown20x20", Culture); } }
-    internal static class SingletonHolder035 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("ClearBrownish20x20", Culture); } }
-    internal static class CellHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("ClearFilterList", Culture); } }
-    internal static class NotifierHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("ClearSepia20x20", Culture); } }
-    internal static class GlacierHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("color_wheel_16x16", Culture); } }
-    internal static class InstanceHolder114 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("ColumnDeletion16x16", Culture); } }
-    internal static class SelfHolder141 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("ColumnEditing16x16", Culture); } }
-    internal static class LayoutHolder2 { internal static Bitmap DefaultInstance() { return (Bitmap)ResourceManager.GetObject("computer_16x16", Culture); } }
+    internal static class ClearBrownResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("ClearBrown20x20", Culture); } }
+    internal static class ClearBrownishResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("ClearBrownish20x20", Culture); } }
+    internal static class ClearFilterListResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("ClearFilterList", Culture); } }
+    internal static class ClearSepiaResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("ClearSepia20x20", Culture); } }
+    internal static class ColorWheelResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("color_wheel_16x16", Culture); } }
+    internal static class ColumnDeletionResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("ColumnDeletion16x16", Culture); } }
+    internal static class ColumnEditingResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("ColumnEditing16x16", Culture); } }
+    internal static class ComputerResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("computer_16x16", Culture); } }
     internal static class CopyFilesFoldersResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("CopyFilesFolders_16x16", Culture); } }
-    internal static class RemoteExecutionSession { internal static Bitmap RemoteExecutionSessionInstance() { return (Bitmap)ResourceManager.GetObject("CopyFilesFoldersExecute_16x16", Culture); } }
-    internal static class GridCommand53 { internal static Bitmap Default() { return (Bitmap)ResourceManager.GetObject("cpu2_16x16", Culture); } }
-    internal static class SortComparer { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("CreateModifyEdit_16x16", Culture); } }
-    internal static class InstanceHolder514 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("CreateModifyEdit_16x16_blueDot", Culture); } }
+    internal static class CopyFilesFoldersExecuteResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("CopyFilesFoldersExecute_16x16", Culture); } }
+    internal static class Cpu2ResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("cpu2_16x16", Culture); } }
+    internal static class CreateModifyEditResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("CreateModifyEdit_16x16", Culture); } }
+    internal static class CreateModifyEditBlueDotResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("CreateModifyEdit_16x16_blueDot", Culture); } }
     internal static class CreateModifyListResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("CreateModifyList_16x16", Culture); } }
-    internal static class KestrelNimbusHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("CreateModifyListGUI_16x16", Culture); } }
-    internal static class GridCommand68 { internal static Bitmap Default() { return (Bitmap)ResourceManager.GetObject("CustomizeColumns_16x16", Culture); } }
-    internal static class ServiceHolder116 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("cycle16x16", Culture); } }
-    internal static class InstanceHolder982 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("cycle16x16_execute", Culture); } }
+    internal static class CreateModifyListGUIResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("CreateModifyListGUI_16x16", Culture); } }
+    internal static class CustomizeColumnsResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("CustomizeColumns_16x16", Culture); } }
+    internal static class CycleResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("cycle16x16", Culture); } }
+    internal static class CycleExecuteResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("cycle16x16_execute", Culture); } }
     internal static class CycleWithWindowsLogoResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("cycleWithWindowsLogo16x16", Culture); } }
-    internal static class InstanceHolder323 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Delete", Culture); } }
-    internal static class SingletonHolder119 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("delete_row_16x16", Culture); } }
+    internal static class DeleteResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Delete", Culture); } }
+    internal static class DeleteRowResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("delete_row_16x16", Culture); } }
     internal static class DeleteFolderResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("DeleteFolder16x16", Culture); } }
-    internal static class GridAutoFilter { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Email_16x16_a", Culture); } }
-    internal static class InvoiceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("encrypt_16x16", Culture); } }
-    internal static class SelfHolder089 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("event_16x16", Culture); } }
-    internal static class CellIconColumn { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("ExpandCollapse_16x16", Culture); } }
-    internal static class StaticHolder862 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Export16x16", Culture); } }
+    internal static class EmailAResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Email_16x16_a", Culture); } }
+    internal static class EncryptResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("encrypt_16x16", Culture); } }
+    internal static class EventResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("event_16x16", Culture); } }
+    internal static class ExpandCollapseResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("ExpandCollapse_16x16", Culture); } }
+    internal static class ExportResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Export16x16", Culture); } }
     internal static class EyeHidePasswordResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Eye_Hide_Password_16x16", Culture); } }
-    internal static class LoginHelper { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Eye_Show_Password_16x16", Culture); } }
+    internal static class EyeShowPasswordResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Eye_Show_Password_16x16", Culture); } }
     internal static class FacebookResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("facebook", Culture); } }
-    internal static class SingletonHolder117 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("file_existence_16x16", Culture); } }
-    internal static class EmptyToken { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("folder1_16x16", Culture); } }
+    internal static class FileExistenceResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("file_existence_16x16", Culture); } }
+    internal static class Folder1ResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("folder1_16x16", Culture); } }
     internal static class Folder3ResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("folder3_16x16", Culture); } }
-    internal static class DownloadRetryPolicy { internal static Bitmap DownloadRetryPolicyInstance() { return (Bitmap)ResourceManager.GetObject("folder4_16x16", Culture); } }
+    internal static class Folder4ResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("folder4_16x16", Culture); } }
     internal static class Folder5ResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("folder5_16x16", Culture); } }
     internal static class FreeDiskSpaceResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("freeDiskSpaceMB_16x16", Culture); } }
-    internal static class SelfHolder004 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("get_file_version_16x16", Culture); } }
-    internal static class DataBinder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("get_vms_16x16", Culture); } }
-    internal static class StaticHolder1103 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("GetHostName20x20", Culture); } }
-    internal static class InstanceHolder584 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("GetInformation_12x12", Culture); } }
-    internal static class InstanceHolder054 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("GetInformation2_16x16", Culture); } }
-    internal static class ReportWriter { internal static Bitmap Default() { return (Bitmap)ResourceManager.GetObject("GetInformation3_16x16", Culture); } }
-    internal static class ProxyToken { internal static Icon Instance() { return (Icon)ResourceManager.GetObject("google_", Culture); } }
+    internal static class GetFileVersionResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("get_file_version_16x16", Culture); } }
+    internal static class GetVmsResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("get_vms_16x16", Culture); } }
+    internal static class GetHostNameResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("GetHostName20x20", Culture); } }
+    internal static class GetInformationResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("GetInformation_12x12", Culture); } }
+    internal static class GetInformation2ResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("GetInformation2_16x16", Culture); } }
+    internal static class GetInformation3ResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("GetInformation3_16x16", Culture); } }
+    internal static class GoogleResourceHolder { internal static Icon Instance() { return (Icon)ResourceManager.GetObject("google_", Culture); } }
     internal static class Green2ResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Green2_20x20", Culture); } }
     internal static class GreenResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Green20x20", Culture); } }
-    internal static class ServiceHolder097 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Green3_20x20", Culture); } }
-    internal static class CacheHolder2 { internal static Bitmap DefaultInstance() { return (Bitmap)ResourceManager.GetObject("GreenCheckMark16x16", Culture); } }
-    internal static class AutomatedRebootOptions { internal static Bitmap AutomatedRebootOptionsInstance() { return (Bitmap)ResourceManager.GetObject("GreenCheckMark48x48", Culture); } }
+    internal static class Green3ResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Green3_20x20", Culture); } }
+    internal static class GreenCheckMark16x16ResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("GreenCheckMark16x16", Culture); } }
+    internal static class GreenCheckMark48x48ResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("GreenCheckMark48x48", Culture); } }
     internal static class GreenDownloadArrowResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("GreenDownloadArrow_32x32", Culture); } }
-    internal static class ThrottleHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("hide_unhide_16x16", Culture); } }
-    internal static class ServiceHolder014 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("hide_unhide_execute_16x16", Culture); } }
+    internal static class HideUnhideResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("hide_unhide_16x16", Culture); } }
+    internal static class HideUnhideExecuteResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("hide_unhide_execute_16x16", Culture); } }
     internal static class HighlightRowResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("highlight_row_16x16", Culture); } }
-    internal static class DefaultMarker { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("HostStatusAlerts_AudioEmailOffline", Culture); } }
-    internal static class LayoutHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("HostStatusAlerts_AudioEmailOnline", Culture); } }
+    internal static class HostStatusAlertsAudioEmailOfflineResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("HostStatusAlerts_AudioEmailOffline", Culture); } }
+    internal static class HostStatusAlertsAudioEmailOnlineResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("HostStatusAlerts_AudioEmailOnline", Culture); } }
     internal static class AudioEmailOnlineOfflineResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("HostStatusAlerts_AudioEmailOnlineOffline", Culture); } }
-    internal static class SingletonHolder522 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("HostStatusAlerts_AudioOffline", Culture); } }
-    internal static class GridTextHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("HostStatusAlerts_AudioOnline", Culture); } }
-    internal static class InstanceHolder01 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("HostStatusAlerts_AudioOnlineOffline", Culture); } }
-    internal static class PrairieHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("HostStatusAlerts_EmailOffline", Culture); } }
-    internal static class CalendarToken { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("HostStatusAlerts_EmailOnline", Culture); } }
-    internal static class SearchHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("HostStatusAlerts_EmailOnlineOffline", Culture); } }
-    internal static class CacheRefreshHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Import16x16", Culture); } }
+    internal static class HostStatusAlertsAudioOfflineResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("HostStatusAlerts_AudioOffline", Culture); } }
+    internal static class HostStatusAlertsAudioOnlineResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("HostStatusAlerts_AudioOnline", Culture); } }
+    internal static class HostStatusAlertsAudioOnlineOfflineResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("HostStatusAlerts_AudioOnlineOffline", Culture); } }
+    internal static class HostStatusAlertsEmailOfflineResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("HostStatusAlerts_EmailOffline", Culture); } }
+    internal static class HostStatusAlertsEmailOnlineResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("HostStatusAlerts_EmailOnline", Culture); } }
+    internal static class HostStatusAlertsEmailOnlineOfflineResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("HostStatusAlerts_EmailOnlineOffline", Culture); } }
+    internal static class ImportResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Import16x16", Culture); } }
     internal static class InsertRowsResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("insertRows", Culture); } }
-    internal static class StaticHolder202 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("JobQueue_Pause_16x16", Culture); } }
-    internal static class QueueHolder3 { internal static Bitmap DefaultInstance() { return (Bitmap)ResourceManager.GetObject("JobQueue_Resume_16x16", Culture); } }
-    internal static class InstanceHolder134 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("JobQueue16x16", Culture); } }
+    internal static class JobQueuePauseResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("JobQueue_Pause_16x16", Culture); } }
+    internal static class JobQueueResumeResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("JobQueue_Resume_16x16", Culture); } }
+    internal static class JobQueueResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("JobQueue16x16", Culture); } }
     internal static class JobQueueAbortResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("JobQueueAbort16x16", Culture); } }
     internal static class JobQueueAdvancedExecuteResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("JobQueueAdvanced_Execute_16x16", Culture); } }
-    internal static class ServiceHolder029 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("JobQueueAdvanced16x16", Culture); } }
-    internal static class GridSingleton09 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("JobQueueAdvancedAbort16x16", Culture); } }
+    internal static class JobQueueAdvancedResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("JobQueueAdvanced16x16", Culture); } }
+    internal static class JobQueueAdvancedAbortResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("JobQueueAdvancedAbort16x16", Culture); } }
     internal static class JobQueueAdvancedPauseResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("JobQueueAdvancedPause16x16", Culture); } }
-    internal static class InstanceHolder324 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("JobQueueExecute", Culture); } }
-    internal static class InstanceHolder216 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("JobQueueMultiRowExecute", Culture); } }
-    internal static class SelfHolder121 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("LAPS16x16", Culture); } }
-    internal static class InstanceHolderSix { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("list_16x16", Culture); } }
-    internal static class Holder02 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("list_programs_16x16", Culture); } }
-    internal static class StaticHolder332 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("LocalProcess_CreateModify_16x16", Culture); } }
-    internal static class InstanceHolder653 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("LocalProcess_Execute_16x16", Culture); } }
-    internal static class BufferHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("lock_unlock_junior_16x16", Culture); } }
-    internal static class SelfHolder033 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("log_batchpatch_16x16", Culture); } }
-    internal static class ContextMenuStyle { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("log_windowsupdate_16x16", Culture); } }
+    internal static class JobQueueExecuteResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("JobQueueExecute", Culture); } }
+    internal static class JobQueueMultiRowExecuteResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("JobQueueMultiRowExecute", Culture); } }
+    internal static class LAPSResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("LAPS16x16", Culture); } }
+    internal static class ListResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("list_16x16", Culture); } }
+    internal static class ListProgramsResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("list_programs_16x16", Culture); } }
+    internal static class LocalProcessCreateModifyResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("LocalProcess_CreateModify_16x16", Culture); } }
+    internal static class LocalProcessExecuteResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("LocalProcess_Execute_16x16", Culture); } }
+    internal static class LockUnlockJuniorResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("lock_unlock_junior_16x16", Culture); } }
+    internal static class LogBatchpatchResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("log_batchpatch_16x16", Culture); } }
+    internal static class LogWindowsupdateResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("log_windowsupdate_16x16", Culture); } }
     internal static class Magenta16ResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Magenta16x16_32bit", Culture); } }
-    internal static class SingletonHolder082 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Magenta20x20", Culture); } }
-    internal static class SelfHolder076 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("magnify", Culture); } }
-    internal static class SelfHolder136 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Mauve20x20", Culture); } }
+    internal static class MagentaResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Magenta20x20", Culture); } }
+    internal static class MagnifyResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("magnify", Culture); } }
+    internal static class MauveResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Mauve20x20", Culture); } }
     internal static class MoveRowResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("move_row_16x16", Culture); } }
-    internal static class LanternHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("newDocument_16x16", Culture); } }
-    internal static class BarrierToken { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("openRecentFile_16x16", Culture); } }
-    internal static class ClipboardHelper { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("OptInToMicrosoftUpdate2", Culture); } }
-    internal static class ShareMapper { internal static Bitmap Default() { return (Bitmap)ResourceManager.GetObject("OptOutOfMicrosoftUpdate2", Culture); } }
-    internal static class ParserHolder2 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Orange20x20", Culture); } }
-    internal static class IconProvider { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("OSInstallDate_16x16", Culture); } }
+    internal static class NewDocumentResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("newDocument_16x16", Culture); } }
+    internal static class OpenRecentFileResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("openRecentFile_16x16", Culture); } }
+    internal static class OptInToMicrosoftUpdate2ResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("OptInToMicrosoftUpdate2", Culture); } }
+    internal static class OptOutOfMicrosoftUpdate2ResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("OptOutOfMicrosoftUpdate2", Culture); } }
+    internal static class OrangeResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Orange20x20", Culture); } }
+    internal static class OSInstallDateResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("OSInstallDate_16x16", Culture); } }
     internal static class OSVersionResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("OSVersion_16x16", Culture); } }
-    internal static class GridSingleton04 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Padlock_16x16", Culture); } }
+    internal static class PadlockResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Padlock_16x16", Culture); } }
     internal static class PatchDeploymentCreateModifyResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("PatchDeployment_CreateModify_16x16", Culture); } }
-    internal static class SingletonHolder292 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("PatchDeployment_Execute_16x16", Culture); } }
+    internal static class PatchDeploymentExecuteResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("PatchDeployment_Execute_16x16", Culture); } }
     internal static class PendingRebootResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("PendingReboot16x16", Culture); } }
     internal static class PendingRebootPlusRebootResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("PendingRebootPlusRebootIfRequired16x16", Culture); } }
-    internal static class CaptionHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("ping_16x16", Culture); } }
+    internal static class PingResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("ping_16x16", Culture); } }
     internal static class PinkResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Pink20x20", Culture); } }
     internal static class PurpleResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Purple20x20", Culture); } }
-    internal static class ErrorMarker { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("ram1_16x16", Culture); } }
-    internal static class MarkerToken { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Reboot12x12", Culture); } }
-    internal static class LedgerHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Reboot16x16", Culture); } }
-    internal static class InstanceHolder352 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("ReconnectWindowsUpdate_16x16", Culture); } }
-    internal static class AgentVersionChecker { internal static Bitmap AgentVersionCheckerInstance() { return (Bitmap)ResourceManager.GetObject("Red20x20", Culture); } }
-    internal static class ServiceHolder036 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("RedX_16x16", Culture); } }
-    internal static class PowerPlanSwitcher { internal static Bitmap PowerPlanSwitcherInstance() { return (Bitmap)ResourceManager.GetObject("redX1", Culture); } }
-    internal static class PrinterHolder2 { internal static Bitmap DefaultInstance() { return (Bitmap)ResourceManager.GetObject("Refresh_16x16", Culture); } }
-    internal static class InstanceHolder06 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Registry16x16", Culture); } }
-    internal static class GridCommand73 { internal static Bitmap Default() { return (Bitmap)ResourceManager.GetObject("RemoteProcess_CreateModify16x16", Culture); } }
-    internal static class InstanceHolder594 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("RemoteProcess_Executepng16x16", Culture); } }
-    internal static class RemoteRegistry2 { internal static Bitmap Default() { return (Bitmap)ResourceManager.GetObject("RemoteProcessLoggedOutput_CreateModify_16x16", Culture); } }
+    internal static class Ram1ResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("ram1_16x16", Culture); } }
+    internal static class Reboot12x12ResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Reboot12x12", Culture); } }
+    internal static class Reboot16x16ResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Reboot16x16", Culture); } }
+    internal static class ReconnectWindowsUpdateResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("ReconnectWindowsUpdate_16x16", Culture); } }
+    internal static class RedResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Red20x20", Culture); } }
+    internal static class RedXResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("RedX_16x16", Culture); } }
+    internal static class RedX1ResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("redX1", Culture); } }
+    internal static class RefreshResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Refresh_16x16", Culture); } }
+    internal static class RegistryResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Registry16x16", Culture); } }
+    internal static class RemoteProcessCreateModifyResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("RemoteProcess_CreateModify16x16", Culture); } }
+    internal static class RemoteProcessExecutepngResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("RemoteProcess_Executepng16x16", Culture); } }
+    internal static class RemoteProcessLoggedOutputCreateModifyResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("RemoteProcessLoggedOutput_CreateModify_16x16", Culture); } }
     internal static class LoggedOutputCreateModifyMaroonResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("RemoteProcessLoggedOutput_CreateModify_Maroon_16x16", Culture); } }
-    internal static class ReadinessCheckHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("RemoteProcessLoggedOutput_Execute_16x161", Culture); } }
-    internal static class WorkerPool { internal static Bitmap Default() { return (Bitmap)ResourceManager.GetObject("RemoteProcessLoggedOutput_Execute_Maroon_16x16", Culture); } }
-    internal static class InstanceHolder22 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("remove_minus_sign", Culture); } }
-    internal static class InstanceHolder424 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Report16x16_WU", Culture); } }
-    internal static class SelfHolder053 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("reset_highlight_row_16x16", Culture); } }
-    internal static class RowSelector2 { internal static Bitmap Default() { return (Bitmap)ResourceManager.GetObject("reset16x16a", Culture); } }
-    internal static class SingletonHolder048 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("RestartService_16x16", Culture); } }
-    internal static class WindowsBuildNumberMapper { internal static Bitmap WindowsBuildNumberMapperInstance() { return (Bitmap)ResourceManager.GetObject("RowExecutionIntervalGears16x16", Culture); } }
-    internal static class PatchLevelHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("RSS", Culture); } }
-    internal static class StaticHolder0910 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("save_all_16x16_e", Culture); } }
-    internal static class ServiceHolder087 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("SaveAsFloppy", Culture); } }
-    internal static class StaticHolder292 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("SaveFloppy", Culture); } }
-    internal static class LabelHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("sccm_client_triggers_16x16", Culture); } }
-    internal static class InstanceHolder043 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("SearchFilter_16x16", Culture); } }
-    internal static class LoggerHolder3 { internal static Bitmap DefaultInstance() { return (Bitmap)ResourceManager.GetObject("Services_GreenCheckMark_16x16_2", Culture); } }
-    internal static class TokenHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Services16x16", Culture); } }
-    internal static class StaticHolder58 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Services16x16_getInfoOverLay", Culture); } }
-    internal static class Holder27 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Services16x16_RedAbortOctagon", Culture); } }
-    internal static class DriverCatalogHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Services16x16_RedX", Culture); } }
+    internal static class RemoteProcessLoggedOutputExecuteResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("RemoteProcessLoggedOutput_Execute_16x161", Culture); } }
+    internal static class RemoteProcessLoggedOutputExecuteMaroonResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("RemoteProcessLoggedOutput_Execute_Maroon_16x16", Culture); } }
+    internal static class RemoveMinusSignResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("remove_minus_sign", Culture); } }
+    internal static class ReportWUResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Report16x16_WU", Culture); } }
+    internal static class ResetHighlightRowResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("reset_highlight_row_16x16", Culture); } }
+    internal static class Reset16x16aResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("reset16x16a", Culture); } }
+    internal static class RestartServiceResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("RestartService_16x16", Culture); } }
+    internal static class RowExecutionIntervalGearsResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("RowExecutionIntervalGears16x16", Culture); } }
+    internal static class RSSResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("RSS", Culture); } }
+    internal static class SaveAllEResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("save_all_16x16_e", Culture); } }
+    internal static class SaveAsFloppyResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("SaveAsFloppy", Culture); } }
+    internal static class SaveFloppyResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("SaveFloppy", Culture); } }
+    internal static class SccmClientTriggersResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("sccm_client_triggers_16x16", Culture); } }
+    internal static class SearchFilterResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("SearchFilter_16x16", Culture); } }
+    internal static class ServicesGreenCheckMark2ResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Services_GreenCheckMark_16x16_2", Culture); } }
+    internal static class ServicesResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Services16x16", Culture); } }
+    internal static class ServicesGetInfoOverLayResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Services16x16_getInfoOverLay", Culture); } }
+    internal static class ServicesRedAbortOctagonResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Services16x16_RedAbortOctagon", Culture); } }
+    internal static class ServicesRedXResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Services16x16_RedX", Culture); } }
     internal static class SettingsIconResourceHolder { internal static Icon Instance() { return (Icon)ResourceManager.GetObject("settings", Culture); } }
-    internal static class FileCopyProgressTracker { internal static Bitmap FileCopyProgressTrackerInstance() { return (Bitmap)ResourceManager.GetObject("Shutdown_Jr_16x16", Culture); } }
-    internal static class GridContextMenu { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("ShutDown16x16", Culture); } }
-    internal static class SingletonHolder78 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Sort_Asc_16x16", Culture); } }
-    internal static class GridSingleton34 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Sort_Desc_16x16", Culture); } }
-    internal static class InstanceHolder682 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("StartPinging16x16", Culture); } }
-    internal static class InstanceHolder322 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("StopPinging16x16", Culture); } }
+    internal static class ShutdownJrResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Shutdown_Jr_16x16", Culture); } }
+    internal static class ShutDownResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("ShutDown16x16", Culture); } }
+    internal static class SortAscResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Sort_Asc_16x16", Culture); } }
+    internal static class SortDescResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Sort_Desc_16x16", Culture); } }
+    internal static class StartPingingResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("StartPinging16x16", Culture); } }
+    internal static class StopPingingResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("StopPinging16x16", Culture); } }
     internal static class SystemMonitorResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("SystemMonitor_16x16", Culture); } }
     internal static class SystemMonitorActiveResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("SystemMonitorActive_16x16", Culture); } }
-    internal static class StaticHolder982 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("twitter", Culture); } }
-    internal static class OfflineCabImporter { internal static Bitmap OfflineCabImporterInstance() { return (Bitmap)ResourceManager.GetObject("UninstallWindowsUpdate_16x16_jr", Culture); } }
-    internal static class CellFormatter { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("UninstallWindowsUpdate16x16", Culture); } }
+    internal static class TwitterResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("twitter", Culture); } }
+    internal static class UninstallWindowsUpdateJrResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("UninstallWindowsUpdate_16x16_jr", Culture); } }
+    internal static class UninstallWindowsUpdateResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("UninstallWindowsUpdate16x16", Culture); } }
     internal static class User1ResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("user1_16x16", Culture); } }
-    internal static class WmiConnector { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Users1", Culture); } }
-    internal static class InstanceHolder602 { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("WakeOnLan_Jr_16x16", Culture); } }
-    internal static class ColumnHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Windows12x12", Culture); } }
-    internal static class IdleMarker { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Windows16x16", Culture); } }
+    internal static class Users1ResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Users1", Culture); } }
+    internal static class WakeOnLanJrResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("WakeOnLan_Jr_16x16", Culture); } }
+    internal static class Windows12x12ResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Windows12x12", Culture); } }
+    internal static class Windows16x16ResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Windows16x16", Culture); } }
     internal static class WindowsJrResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("WindowsJr16x16", Culture); } }
     internal static class WindowsUpdateConfigurationResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("WindowsUpdateConfiguration1_16x16", Culture); } }
-    internal static class GridCommand65 { internal static Bitmap Default() { return (Bitmap)ResourceManager.GetObject("wuauclt", Culture); } }
-    internal static class MutexToken { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Yellow16x16_32bit_Activity", Culture); } }
-    internal static class SchemaCache { internal static Bitmap Default() { return (Bitmap)ResourceManager.GetObject("Yellow20x20", Culture); } }
+    internal static class WuaucltResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("wuauclt", Culture); } }
+    internal static class Yellow32bitActivityResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Yellow16x16_32bit_Activity", Culture); } }
+    internal static class YellowResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("Yellow20x20", Culture); } }
 }

@@ -28,7 +28,7 @@ namespace App {
         internal static global::System.Resources.ResourceManager ResourceManager {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return DialogHolder2.Instance();
+                return ResourceManagerHolder.Instance();
             }
         }
         
@@ -44,7 +44,7 @@ namespace App {
             }
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             set {
-                GridCommand62.Default(value);
+                CultureResourceSetter.Set(value);
             }
         }
         
@@ -54,7 +54,7 @@ namespace App {
         internal static System.Drawing.Bitmap Abort16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return SingletonHolder632.Instance();
+                return AbortResourceHolder.Instance();
             }
         }
         
@@ -64,7 +64,7 @@ namespace App {
         internal static System.Drawing.Bitmap AddHosts16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return InstanceHolderSeven.Instance();
+                return AddHostsResourceHolder.Instance();
             }
         }
         
@@ -74,7 +74,7 @@ namespace App {
         internal static System.Drawing.Bitmap AddHostsFromAD16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return ResultExporter.Default();
+                return AddHostsFromADResourceHolder.Instance();
             }
         }
         
@@ -84,7 +84,7 @@ namespace App {
         internal static System.Drawing.Bitmap ADSync16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return KestrelValleyHolder.Instance();
+                return ADSyncResourceHolder.Instance();
             }
         }
         
@@ -114,7 +114,7 @@ namespace App {
         internal static System.Drawing.Bitmap arrow2DoubleDown_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return StaticHolder902.Instance();
+                return Arrow2DoubleDownResourceHolder.Instance();
             }
         }
         
@@ -134,7 +134,7 @@ namespace App {
         internal static System.Drawing.Bitmap arrow2DoubleRight_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return InstanceHolder073.Instance();
+                return Arrow2DoubleRightResourceHolder.Instance();
             }
         }
         
@@ -144,7 +144,7 @@ namespace App {
         internal static System.Drawing.Bitmap arrow2DoubleUp_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return SingletonHolder1112.Instance();
+                return Arrow2DoubleUpResourceHolder.Instance();
             }
         }
         
@@ -154,7 +154,7 @@ namespace App {
         internal static System.Drawing.Bitmap arrow2Down_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return LoggerToken.Instance();
+                return Arrow2DownResourceHolder.Instance();
             }
         }
         
@@ -164,7 +164,7 @@ namespace App {
         internal static System.Drawing.Bitmap arrow2DownGray_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return SingletonHolder64.Instance.Invoke();
+                return Arrow2DownGrayResourceHolder.Instance.Invoke();
             }
         }
         
@@ -174,7 +174,7 @@ namespace App {
         internal static System.Drawing.Bitmap arrow2Right_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return FallbackToken.Instance();
+                return Arrow2RightResourceHolder.Instance();
             }
         }
         
@@ -184,7 +184,7 @@ namespace App {
         internal static System.Drawing.Bitmap arrow2Up_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return InstanceHolder783.Instance();
+                return Arrow2UpResourceHolder.Instance();
             }
         }
         
@@ -194,7 +194,7 @@ namespace App {
         internal static System.Drawing.Bitmap arrowLeft_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return InstanceHolder094.Instance();
+                return ArrowLeftResourceHolder.Instance();
             }
         }
         
@@ -204,7 +204,7 @@ namespace App {
         internal static System.Drawing.Bitmap bandaid_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return Holder42.Instance();
+                return BandaidResourceHolder.Instance();
             }
         }
         
@@ -214,7 +214,7 @@ namespace App {
         internal static System.Drawing.Icon BandaidServiceIcon_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return SingletonHolder98.Instance();
+                return BandaidServiceIconResourceHolder.Instance();
             }
         }
         
@@ -224,7 +224,7 @@ namespace App {
         internal static System.Drawing.Bitmap BandaidServicePng_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return StaticHolder087.Default();
+                return BandaidServicePngResourceHolder.Instance();
             }
         }
         
@@ -234,7 +234,7 @@ namespace App {
         internal static System.Drawing.Bitmap BatchPatchProjectIcon16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return SingletonHolder40.Instance.Invoke();
+                return BatchPatchProjectIconResourceHolder.Instance.Invoke();
             }
         }
         
@@ -244,7 +244,7 @@ namespace App {
         internal static byte[] BatchPatchRemoteAgent {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return EnvelopeToken.Instance();
+                return BatchPatchRemoteAgentResourceHolder.Instance();
             }
         }
         
@@ -254,7 +254,7 @@ namespace App {
         internal static byte[] BatchPatchService {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return SingletonHolder67.Instance();
+                return BatchPatchServiceResourceHolder.Instance();
             }
         }
         
@@ -274,7 +274,7 @@ namespace App {
         internal static System.Drawing.Bitmap black_white_circle_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return StaticHolder1182.Instance();
+                return BlackWhiteCircleResourceHolder.Instance();
             }
         }
         
@@ -294,7 +294,7 @@ namespace App {
         internal static System.Drawing.Bitmap Blue20x20 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return LayoutManager.Instance();
+                return BlueResourceHolder.Instance();
             }
         }
         
@@ -304,7 +304,7 @@ namespace App {
         internal static System.Drawing.Bitmap Blue3_20x20 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return SingletonHolder57.Instance.Invoke();
+                return Blue3ResourceHolder.Instance.Invoke();
             }
         }
         
@@ -314,7 +314,7 @@ namespace App {
         internal static System.Drawing.Bitmap BreakOutOfWaitLoop16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return WorkstationGroupResolver.WorkstationGroupResolverInstance();
+                return BreakOutOfWaitLoopResourceHolder.Instance();
             }
         }
         
@@ -324,7 +324,7 @@ namespace App {
         internal static System.Drawing.Bitmap cancel_b_w_14x14 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return PulseToken.Instance();
+                return CancelBWResourceHolder.Instance();
             }
         }
         
@@ -334,7 +334,7 @@ namespace App {
         internal static System.Drawing.Bitmap ChatMessage16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return BillingHolder.DefaultInstance();
+                return ChatMessageResourceHolder.Instance();
             }
         }
         
@@ -354,7 +354,7 @@ namespace App {
         internal static System.Drawing.Bitmap ClearBrown20x20 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return InstanceHolder016.Instance();
+                return ClearBrownResourceHolder.Instance();
             }
         }
         
@@ -364,7 +364,7 @@ namespace App {
         internal static System.Drawing.Bitmap ClearBrownish20x20 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return SingletonHolder035.Instance();
+                return ClearBrownishResourceHolder.Instance();
             }
         }
         
@@ -374,7 +374,7 @@ namespace App {
         internal static System.Drawing.Bitmap ClearFilterList {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return CellHolder.Instance();
+                return ClearFilterListResourceHolder.Instance();
             }
         }
         
@@ -384,7 +384,7 @@ namespace App {
         internal static System.Drawing.Bitmap ClearSepia20x20 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return NotifierHolder.Instance();
+                return ClearSepiaResourceHolder.Instance();
             }
         }
         
@@ -394,7 +394,7 @@ namespace App {
         internal static System.Drawing.Bitmap color_wheel_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return GlacierHolder.Instance();
+                return ColorWheelResourceHolder.Instance();
             }
         }
         
@@ -404,7 +404,7 @@ namespace App {
         internal static System.Drawing.Bitmap ColumnDeletion16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return InstanceHolder114.Instance();
+                return ColumnDeletionResourceHolder.Instance();
             }
         }
         
@@ -414,7 +414,7 @@ namespace App {
         internal static System.Drawing.Bitmap ColumnEditing16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return SelfHolder141.Instance();
+                return ColumnEditingResourceHolder.Instance();
             }
         }
         
@@ -424,7 +424,7 @@ namespace App {
         internal static System.Drawing.Bitmap computer_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return LayoutHolder2.DefaultInstance();
+                return ComputerResourceHolder.Instance();
             }
         }
         
@@ -444,7 +444,7 @@ namespace App {
         internal static System.Drawing.Bitmap CopyFilesFoldersExecute_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return RemoteExecutionSession.RemoteExecutionSessionInstance();
+                return CopyFilesFoldersExecuteResourceHolder.Instance();
             }
         }
         
@@ -454,7 +454,7 @@ namespace App {
         internal static System.Drawing.Bitmap cpu16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return SingletonHolder55.Instance.Invoke();
+                return CpuResourceHolder.Instance.Invoke();
             }
         }
         
@@ -464,7 +464,7 @@ namespace App {
         internal static System.Drawing.Bitmap cpu2_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return GridCommand53.Default();
+                return Cpu2ResourceHolder.Instance();
             }
         }
         
@@ -474,7 +474,7 @@ namespace App {
         internal static System.Drawing.Bitmap CreateModifyEdit_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return SortComparer.Instance();
+                return CreateModifyEditResourceHolder.Instance();
             }
         }
         
@@ -484,7 +484,7 @@ namespace App {
         internal static System.Drawing.Bitmap CreateModifyEdit_16x16_blueDot {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return InstanceHolder514.Instance();
+                return CreateModifyEditBlueDotResourceHolder.Instance();
             }
         }
         
@@ -494,7 +494,7 @@ namespace App {
         internal static System.Drawing.Bitmap CreateModifyEdit_16x16_maroonDot {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return SingletonHolder51.Instance.Invoke();
+                return CreateModifyEditMaroonDotResourceHolder.Instance.Invoke();
             }
         }
         
@@ -514,7 +514,7 @@ namespace App {
         internal static System.Drawing.Bitmap CreateModifyListGUI_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return KestrelNimbusHolder.Instance();
+                return CreateModifyListGUIResourceHolder.Instance();
             }
         }
         
@@ -524,7 +524,7 @@ namespace App {
         internal static System.Drawing.Bitmap CustomizeColumns_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return GridCommand68.Default();
+                return CustomizeColumnsResourceHolder.Instance();
             }
         }
         
@@ -534,7 +534,7 @@ namespace App {
         internal static System.Drawing.Bitmap cycle16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return ServiceHolder116.Instance();
+                return CycleResourceHolder.Instance();
             }
         }
         
@@ -544,7 +544,7 @@ namespace App {
         internal static System.Drawing.Bitmap cycle16x16_execute {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return InstanceHolder982.Instance();
+                return CycleExecuteResourceHolder.Instance();
             }
         }
         
@@ -564,7 +564,7 @@ namespace App {
         internal static System.Drawing.Bitmap Delete {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return InstanceHolder323.Instance();
+                return DeleteResourceHolder.Instance();
             }
         }
         
@@ -574,7 +574,7 @@ namespace App {
         internal static System.Drawing.Bitmap delete_row_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return SingletonHolder119.Instance();
+                return DeleteRowResourceHolder.Instance();
             }
         }
         
@@ -594,7 +594,7 @@ namespace App {
         internal static System.Drawing.Bitmap Email_16x16_a {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return GridAutoFilter.Instance();
+                return EmailAResourceHolder.Instance();
             }
         }
         
@@ -604,7 +604,7 @@ namespace App {
         internal static System.Drawing.Bitmap encrypt_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return InvoiceHolder.Instance();
+                return EncryptResourceHolder.Instance();
             }
         }
         
@@ -614,7 +614,7 @@ namespace App {
         internal static System.Drawing.Bitmap event_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return SelfHolder089.Instance();
+                return EventResourceHolder.Instance();
             }
         }
         
@@ -624,7 +624,7 @@ namespace App {
         internal static System.Drawing.Bitmap ExpandCollapse_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return CellIconColumn.Instance();
+                return ExpandCollapseResourceHolder.Instance();
             }
         }
         
@@ -634,7 +634,7 @@ namespace App {
         internal static System.Drawing.Bitmap Export16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return StaticHolder862.Instance();
+                return ExportResourceHolder.Instance();
             }
         }
         
@@ -654,7 +654,7 @@ namespace App {
         internal static System.Drawing.Bitmap Eye_Show_Password_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return LoginHelper.Instance();
+                return EyeShowPasswordResourceHolder.Instance();
             }
         }
         
@@ -674,7 +674,7 @@ namespace App {
         internal static System.Drawing.Bitmap file_existence_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return SingletonHolder117.Instance();
+                return FileExistenceResourceHolder.Instance();
             }
         }
         
@@ -684,7 +684,7 @@ namespace App {
         internal static System.Drawing.Bitmap folder1_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return EmptyToken.Instance();
+                return Folder1ResourceHolder.Instance();
             }
         }
         
@@ -704,7 +704,7 @@ namespace App {
         internal static System.Drawing.Bitmap folder4_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return DownloadRetryPolicy.DownloadRetryPolicyInstance();
+                return Folder4ResourceHolder.Instance();
             }
         }
         
@@ -734,7 +734,7 @@ namespace App {
         internal static System.Drawing.Bitmap get_file_version_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return SelfHolder004.Instance();
+                return GetFileVersionResourceHolder.Instance();
             }
         }
         
@@ -744,7 +744,7 @@ namespace App {
         internal static System.Drawing.Bitmap get_vms_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return DataBinder.Instance();
+                return GetVmsResourceHolder.Instance();
             }
         }
         
@@ -754,7 +754,7 @@ namespace App {
         internal static System.Drawing.Bitmap GetHostName20x20 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return StaticHolder1103.Instance();
+                return GetHostNameResourceHolder.Instance();
             }
         }
         
@@ -764,7 +764,7 @@ namespace App {
         internal static System.Drawing.Bitmap GetInformation_12x12 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return InstanceHolder584.Instance();
+                return GetInformationResourceHolder.Instance();
             }
         }
         
@@ -774,7 +774,7 @@ namespace App {
         internal static System.Drawing.Bitmap GetInformation2_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return InstanceHolder054.Instance();
+                return GetInformation2ResourceHolder.Instance();
             }
         }
         
@@ -784,7 +784,7 @@ namespace App {
         internal static System.Drawing.Bitmap GetInformation3_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return ReportWriter.Default();
+                return GetInformation3ResourceHolder.Instance();
             }
         }
         
@@ -794,7 +794,7 @@ namespace App {
         internal static System.Drawing.Icon google_ {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return ProxyToken.Instance();
+                return GoogleResourceHolder.Instance();
             }
         }
         
@@ -824,7 +824,7 @@ namespace App {
         internal static System.Drawing.Bitmap Green3_20x20 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return ServiceHolder097.Instance();
+                return Green3ResourceHolder.Instance();
             }
         }
         
@@ -834,7 +834,7 @@ namespace App {
         internal static System.Drawing.Bitmap GreenCheckMark16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return CacheHolder2.DefaultInstance();
+                return GreenCheckMark16x16ResourceHolder.Instance();
             }
         }
         
@@ -844,7 +844,7 @@ namespace App {
         internal static System.Drawing.Bitmap GreenCheckMark48x48 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return AutomatedRebootOptions.AutomatedRebootOptionsInstance();
+                return GreenCheckMark48x48ResourceHolder.Instance();
             }
         }
         
@@ -864,7 +864,7 @@ namespace App {
         internal static System.Drawing.Bitmap hide_unhide_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return ThrottleHolder.Instance();
+                return HideUnhideResourceHolder.Instance();
             }
         }
         
@@ -874,7 +874,7 @@ namespace App {
         internal static System.Drawing.Bitmap hide_unhide_execute_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return ServiceHolder014.Instance();
+                return HideUnhideExecuteResourceHolder.Instance();
             }
         }
         
@@ -894,7 +894,7 @@ namespace App {
         internal static System.Drawing.Bitmap HostStatusAlerts_AudioEmailOffline {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return DefaultMarker.Instance();
+                return HostStatusAlertsAudioEmailOfflineResourceHolder.Instance();
             }
         }
         
@@ -904,7 +904,7 @@ namespace App {
         internal static System.Drawing.Bitmap HostStatusAlerts_AudioEmailOnline {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return LayoutHolder.Instance();
+                return HostStatusAlertsAudioEmailOnlineResourceHolder.Instance();
             }
         }
         
@@ -924,7 +924,7 @@ namespace App {
         internal static System.Drawing.Bitmap HostStatusAlerts_AudioOffline {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return SingletonHolder522.Instance();
+                return HostStatusAlertsAudioOfflineResourceHolder.Instance();
             }
         }
         
@@ -934,7 +934,7 @@ namespace App {
         internal static System.Drawing.Bitmap HostStatusAlerts_AudioOnline {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return GridTextHolder.Instance();
+                return HostStatusAlertsAudioOnlineResourceHolder.Instance();
             }
         }
         
@@ -944,7 +944,7 @@ namespace App {
         internal static System.Drawing.Bitmap HostStatusAlerts_AudioOnlineOffline {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return InstanceHolder01.Instance();
+                return HostStatusAlertsAudioOnlineOfflineResourceHolder.Instance();
             }
         }
         
@@ -954,7 +954,7 @@ namespace App {
         internal static System.Drawing.Bitmap HostStatusAlerts_EmailOffline {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return PrairieHolder.Instance();
+                return HostStatusAlertsEmailOfflineResourceHolder.Instance();
             }
         }
         
@@ -964,7 +964,7 @@ namespace App {
         internal static System.Drawing.Bitmap HostStatusAlerts_EmailOnline {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return CalendarToken.Instance();
+                return HostStatusAlertsEmailOnlineResourceHolder.Instance();
             }
         }
         
@@ -974,7 +974,7 @@ namespace App {
         internal static System.Drawing.Bitmap HostStatusAlerts_EmailOnlineOffline {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return SearchHolder.Instance();
+                return HostStatusAlertsEmailOnlineOfflineResourceHolder.Instance();
             }
         }
         
@@ -984,7 +984,7 @@ namespace App {
         internal static System.Drawing.Bitmap Import16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return CacheRefreshHolder.Instance();
+                return ImportResourceHolder.Instance();
             }
         }
         
@@ -1004,7 +1004,7 @@ namespace App {
         internal static System.Drawing.Bitmap JobQueue_Pause_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return StaticHolder202.Instance();
+                return JobQueuePauseResourceHolder.Instance();
             }
         }
         
@@ -1014,7 +1014,7 @@ namespace App {
         internal static System.Drawing.Bitmap JobQueue_Resume_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return QueueHolder3.DefaultInstance();
+                return JobQueueResumeResourceHolder.Instance();
             }
         }
         
@@ -1024,7 +1024,7 @@ namespace App {
         internal static System.Drawing.Bitmap JobQueue16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return InstanceHolder134.Instance();
+                return JobQueueResourceHolder.Instance();
             }
         }
         
@@ -1054,7 +1054,7 @@ namespace App {
         internal static System.Drawing.Bitmap JobQueueAdvanced16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return ServiceHolder029.Instance();
+                return JobQueueAdvancedResourceHolder.Instance();
             }
         }
         
@@ -1064,7 +1064,7 @@ namespace App {
         internal static System.Drawing.Bitmap JobQueueAdvancedAbort16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return GridSingleton09.Instance();
+                return JobQueueAdvancedAbortResourceHolder.Instance();
             }
         }
         
@@ -1084,7 +1084,7 @@ namespace App {
         internal static System.Drawing.Bitmap JobQueueAdvancedPlay16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return SingletonHolder52.Instance.Invoke();
+                return JobQueueAdvancedPlayResourceHolder.Instance.Invoke();
             }
         }
         
@@ -1094,7 +1094,7 @@ namespace App {
         internal static System.Drawing.Bitmap JobQueueExecute {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return InstanceHolder324.Instance();
+                return JobQueueExecuteResourceHolder.Instance();
             }
         }
         
@@ -1104,7 +1104,7 @@ namespace App {
         internal static System.Drawing.Bitmap JobQueueMultiRowExecute {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return InstanceHolder216.Instance();
+                return JobQueueMultiRowExecuteResourceHolder.Instance();
             }
         }
         
@@ -1114,7 +1114,7 @@ namespace App {
         internal static System.Drawing.Bitmap LAPS16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return SelfHolder121.Instance();
+                return LAPSResourceHolder.Instance();
             }
         }
         
@@ -1124,7 +1124,7 @@ namespace App {
         internal static System.Drawing.Bitmap list_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return InstanceHolderSix.Instance();
+                return ListResourceHolder.Instance();
             }
         }
         
@@ -1134,7 +1134,7 @@ namespace App {
         internal static System.Drawing.Bitmap list_programs_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return Holder02.Instance();
+                return ListProgramsResourceHolder.Instance();
             }
         }
         
@@ -1144,7 +1144,7 @@ namespace App {
         internal static System.Drawing.Bitmap LocalProcess_CreateModify_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return StaticHolder332.Instance();
+                return LocalProcessCreateModifyResourceHolder.Instance();
             }
         }
         
@@ -1154,7 +1154,7 @@ namespace App {
         internal static System.Drawing.Bitmap LocalProcess_Execute_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return InstanceHolder653.Instance();
+                return LocalProcessExecuteResourceHolder.Instance();
             }
         }
         
@@ -1164,7 +1164,7 @@ namespace App {
         internal static System.Drawing.Bitmap lock_unlock_junior_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return BufferHolder.Instance();
+                return LockUnlockJuniorResourceHolder.Instance();
             }
         }
         
@@ -1174,7 +1174,7 @@ namespace App {
         internal static System.Drawing.Bitmap log_batchpatch_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return SelfHolder033.Instance();
+                return LogBatchpatchResourceHolder.Instance();
             }
         }
         
@@ -1184,7 +1184,7 @@ namespace App {
         internal static System.Drawing.Bitmap log_windowsupdate_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return ContextMenuStyle.Instance();
+                return LogWindowsupdateResourceHolder.Instance();
             }
         }
         
@@ -1204,7 +1204,7 @@ namespace App {
         internal static System.Drawing.Bitmap Magenta20x20 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return SingletonHolder082.Instance();
+                return MagentaResourceHolder.Instance();
             }
         }
         
@@ -1214,7 +1214,7 @@ namespace App {
         internal static System.Drawing.Bitmap magnify {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return SelfHolder076.Instance();
+                return MagnifyResourceHolder.Instance();
             }
         }
         
@@ -1224,7 +1224,7 @@ namespace App {
         internal static System.Drawing.Bitmap Mauve20x20 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return SelfHolder136.Instance();
+                return MauveResourceHolder.Instance();
             }
         }
         
@@ -1244,7 +1244,7 @@ namespace App {
         internal static System.Drawing.Bitmap newDocument_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return LanternHolder.Instance();
+                return NewDocumentResourceHolder.Instance();
             }
         }
         
@@ -1254,7 +1254,7 @@ namespace App {
         internal static System.Drawing.Bitmap openRecentFile_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return BarrierToken.Instance();
+                return OpenRecentFileResourceHolder.Instance();
             }
         }
         
@@ -1264,7 +1264,7 @@ namespace App {
         internal static System.Drawing.Bitmap OptInToMicrosoftUpdate2 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return ClipboardHelper.Instance();
+                return OptInToMicrosoftUpdate2ResourceHolder.Instance();
             }
         }
         
@@ -1274,7 +1274,7 @@ namespace App {
         internal static System.Drawing.Bitmap OptOutOfMicrosoftUpdate2 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return ShareMapper.Default();
+                return OptOutOfMicrosoftUpdate2ResourceHolder.Instance();
             }
         }
         
@@ -1284,7 +1284,7 @@ namespace App {
         internal static System.Drawing.Bitmap Orange20x20 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return ParserHolder2.Instance();
+                return OrangeResourceHolder.Instance();
             }
         }
         
@@ -1294,7 +1294,7 @@ namespace App {
         internal static System.Drawing.Bitmap OSInstallDate_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return IconProvider.Instance();
+                return OSInstallDateResourceHolder.Instance();
             }
         }
         
@@ -1314,7 +1314,7 @@ namespace App {
         internal static System.Drawing.Bitmap Padlock_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return GridSingleton04.Instance();
+                return PadlockResourceHolder.Instance();
             }
         }
         
@@ -1334,7 +1334,7 @@ namespace App {
         internal static System.Drawing.Bitmap PatchDeployment_Execute_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return SingletonHolder292.Instance();
+                return PatchDeploymentExecuteResourceHolder.Instance();
             }
         }
         
@@ -1364,7 +1364,7 @@ namespace App {
         internal static System.Drawing.Bitmap ping_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return CaptionHolder.Instance();
+                return PingResourceHolder.Instance();
             }
         }
         
@@ -1394,7 +1394,7 @@ namespace App {
         internal static System.Drawing.Bitmap ram1_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return ErrorMarker.Instance();
+                return Ram1ResourceHolder.Instance();
             }
         }
         
@@ -1404,7 +1404,7 @@ namespace App {
         internal static System.Drawing.Bitmap Reboot12x12 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return MarkerToken.Instance();
+                return Reboot12x12ResourceHolder.Instance();
             }
         }
         
@@ -1414,7 +1414,7 @@ namespace App {
         internal static System.Drawing.Bitmap Reboot16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return LedgerHolder.Instance();
+                return Reboot16x16ResourceHolder.Instance();
             }
         }
         
@@ -1424,7 +1424,7 @@ namespace App {
         internal static System.Drawing.Bitmap ReconnectWindowsUpdate_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return InstanceHolder352.Instance();
+                return ReconnectWindowsUpdateResourceHolder.Instance();
             }
         }
         
@@ -1434,7 +1434,7 @@ namespace App {
         internal static System.Drawing.Bitmap Red20x20 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return AgentVersionChecker.AgentVersionCheckerInstance();
+                return RedResourceHolder.Instance();
             }
         }
         
@@ -1444,7 +1444,7 @@ namespace App {
         internal static System.Drawing.Bitmap RedX_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return ServiceHolder036.Instance();
+                return RedXResourceHolder.Instance();
             }
         }
         
@@ -1454,7 +1454,7 @@ namespace App {
         internal static System.Drawing.Bitmap redX1 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return PowerPlanSwitcher.PowerPlanSwitcherInstance();
+                return RedX1ResourceHolder.Instance();
             }
         }
         
@@ -1464,7 +1464,7 @@ namespace App {
         internal static System.Drawing.Bitmap Refresh_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return PrinterHolder2.DefaultInstance();
+                return RefreshResourceHolder.Instance();
             }
         }
         
@@ -1474,7 +1474,7 @@ namespace App {
         internal static System.Drawing.Bitmap Registry16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return InstanceHolder06.Instance();
+                return RegistryResourceHolder.Instance();
             }
         }
         
@@ -1484,7 +1484,7 @@ namespace App {
         internal static System.Drawing.Bitmap RemoteProcess_CreateModify16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return GridCommand73.Default();
+                return RemoteProcessCreateModifyResourceHolder.Instance();
             }
         }
         
@@ -1494,7 +1494,7 @@ namespace App {
         internal static System.Drawing.Bitmap RemoteProcess_Executepng16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return InstanceHolder594.Instance();
+                return RemoteProcessExecutepngResourceHolder.Instance();
             }
         }
         
@@ -1504,7 +1504,7 @@ namespace App {
         internal static System.Drawing.Bitmap RemoteProcessLoggedOutput_CreateModify_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return RemoteRegistry2.Default();
+                return RemoteProcessLoggedOutputCreateModifyResourceHolder.Instance();
             }
         }
         
@@ -1524,7 +1524,7 @@ namespace App {
         internal static System.Drawing.Bitmap RemoteProcessLoggedOutput_Execute_16x161 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return ReadinessCheckHolder.Instance();
+                return RemoteProcessLoggedOutputExecuteResourceHolder.Instance();
             }
         }
         
@@ -1534,7 +1534,7 @@ namespace App {
         internal static System.Drawing.Bitmap RemoteProcessLoggedOutput_Execute_Maroon_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return WorkerPool.Default();
+                return RemoteProcessLoggedOutputExecuteMaroonResourceHolder.Instance();
             }
         }
         
@@ -1544,7 +1544,7 @@ namespace App {
         internal static System.Drawing.Bitmap remove_minus_sign {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return InstanceHolder22.Instance();
+                return RemoveMinusSignResourceHolder.Instance();
             }
         }
         
@@ -1554,7 +1554,7 @@ namespace App {
         internal static System.Drawing.Bitmap Report16x16_WU {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return InstanceHolder424.Instance();
+                return ReportWUResourceHolder.Instance();
             }
         }
         
@@ -1564,7 +1564,7 @@ namespace App {
         internal static System.Drawing.Bitmap reset_highlight_row_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return SelfHolder053.Instance();
+                return ResetHighlightRowResourceHolder.Instance();
             }
         }
         
@@ -1574,7 +1574,7 @@ namespace App {
         internal static System.Drawing.Bitmap reset16x16a {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return RowSelector2.Default();
+                return Reset16x16aResourceHolder.Instance();
             }
         }
         
@@ -1584,7 +1584,7 @@ namespace App {
         internal static System.Drawing.Bitmap RestartService_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return SingletonHolder048.Instance();
+                return RestartServiceResourceHolder.Instance();
             }
         }
         
@@ -1594,7 +1594,7 @@ namespace App {
         internal static System.Drawing.Bitmap RowExecutionIntervalGears16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return WindowsBuildNumberMapper.WindowsBuildNumberMapperInstance();
+                return RowExecutionIntervalGearsResourceHolder.Instance();
             }
         }
         
@@ -1604,7 +1604,7 @@ namespace App {
         internal static System.Drawing.Bitmap RSS {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return PatchLevelHolder.Instance();
+                return RSSResourceHolder.Instance();
             }
         }
         
@@ -1614,7 +1614,7 @@ namespace App {
         internal static System.Drawing.Bitmap save_all_16x16_e {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return StaticHolder0910.Instance();
+                return SaveAllEResourceHolder.Instance();
             }
         }
         
@@ -1624,7 +1624,7 @@ namespace App {
         internal static System.Drawing.Bitmap SaveAsFloppy {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return ServiceHolder087.Instance();
+                return SaveAsFloppyResourceHolder.Instance();
             }
         }
         
@@ -1634,7 +1634,7 @@ namespace App {
         internal static System.Drawing.Bitmap SaveFloppy {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return StaticHolder292.Instance();
+                return SaveFloppyResourceHolder.Instance();
             }
         }
         
@@ -1644,7 +1644,7 @@ namespace App {
         internal static System.Drawing.Bitmap sccm_client_triggers_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return LabelHolder.Instance();
+                return SccmClientTriggersResourceHolder.Instance();
             }
         }
         
@@ -1654,7 +1654,7 @@ namespace App {
         internal static System.Drawing.Bitmap SearchFilter_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return InstanceHolder043.Instance();
+                return SearchFilterResourceHolder.Instance();
             }
         }
         
@@ -1664,7 +1664,7 @@ namespace App {
         internal static System.Drawing.Bitmap Services_GreenCheckMark_16x16_2 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return LoggerHolder3.DefaultInstance();
+                return ServicesGreenCheckMark2ResourceHolder.Instance();
             }
         }
         
@@ -1674,7 +1674,7 @@ namespace App {
         internal static System.Drawing.Bitmap Services16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return TokenHolder.Instance();
+                return ServicesResourceHolder.Instance();
             }
         }
         
@@ -1684,7 +1684,7 @@ namespace App {
         internal static System.Drawing.Bitmap Services16x16_getInfoOverLay {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return StaticHolder58.Instance();
+                return ServicesGetInfoOverLayResourceHolder.Instance();
             }
         }
         
@@ -1694,7 +1694,7 @@ namespace App {
         internal static System.Drawing.Bitmap Services16x16_RedAbortOctagon {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return Holder27.Instance();
+                return ServicesRedAbortOctagonResourceHolder.Instance();
             }
         }
         
@@ -1704,7 +1704,7 @@ namespace App {
         internal static System.Drawing.Bitmap Services16x16_RedX {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return DriverCatalogHolder.Instance();
+                return ServicesRedXResourceHolder.Instance();
             }
         }
         
@@ -1724,7 +1724,7 @@ namespace App {
         internal static System.Drawing.Bitmap Shutdown_Jr_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return FileCopyProgressTracker.FileCopyProgressTrackerInstance();
+                return ShutdownJrResourceHolder.Instance();
             }
         }
         
@@ -1734,7 +1734,7 @@ namespace App {
         internal static System.Drawing.Bitmap ShutDown16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return GridContextMenu.Instance();
+                return ShutDownResourceHolder.Instance();
             }
         }
         
@@ -1744,7 +1744,7 @@ namespace App {
         internal static System.Drawing.Bitmap Sort_Asc_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return SingletonHolder78.Instance();
+                return SortAscResourceHolder.Instance();
             }
         }
         
@@ -1754,7 +1754,7 @@ namespace App {
         internal static System.Drawing.Bitmap Sort_Desc_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return GridSingleton34.Instance();
+                return SortDescResourceHolder.Instance();
             }
         }
         
@@ -1764,7 +1764,7 @@ namespace App {
         internal static System.Drawing.Bitmap StartPinging16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return InstanceHolder682.Instance();
+                return StartPingingResourceHolder.Instance();
             }
         }
         
@@ -1774,7 +1774,7 @@ namespace App {
         internal static System.Drawing.Bitmap StopPinging16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return InstanceHolder322.Instance();
+                return StopPingingResourceHolder.Instance();
             }
         }
         
@@ -1804,7 +1804,7 @@ namespace App {
         internal static System.Drawing.Bitmap twitter {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return StaticHolder982.Instance();
+                return TwitterResourceHolder.Instance();
             }
         }
         
@@ -1814,7 +1814,7 @@ namespace App {
         internal static System.Drawing.Bitmap UninstallWindowsUpdate_16x16_jr {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return OfflineCabImporter.OfflineCabImporterInstance();
+                return UninstallWindowsUpdateJrResourceHolder.Instance();
             }
         }
         
@@ -1824,7 +1824,7 @@ namespace App {
         internal static System.Drawing.Bitmap UninstallWindowsUpdate16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return CellFormatter.Instance();
+                return UninstallWindowsUpdateResourceHolder.Instance();
             }
         }
         
@@ -1844,7 +1844,7 @@ namespace App {
         internal static System.Drawing.Bitmap Users1 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return WmiConnector.Instance();
+                return Users1ResourceHolder.Instance();
             }
         }
         
@@ -1854,7 +1854,7 @@ namespace App {
         internal static System.Drawing.Bitmap WakeOnLan_Jr_16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return InstanceHolder602.Instance();
+                return WakeOnLanJrResourceHolder.Instance();
             }
         }
         
@@ -1864,7 +1864,7 @@ namespace App {
         internal static System.Drawing.Bitmap Windows12x12 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return ColumnHolder.Instance();
+                return Windows12x12ResourceHolder.Instance();
             }
         }
         
@@ -1874,7 +1874,7 @@ namespace App {
         internal static System.Drawing.Bitmap Windows16x16 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return IdleMarker.Instance();
+                return Windows16x16ResourceHolder.Instance();
             }
         }
         
@@ -1904,7 +1904,7 @@ namespace App {
         internal static System.Drawing.Bitmap wuauclt {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return GridCommand65.Default();
+                return WuaucltResourceHolder.Instance();
             }
         }
         
@@ -1914,7 +1914,7 @@ namespace App {
         internal static System.Drawing.Bitmap Yellow16x16_32bit_Activity {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return MutexToken.Instance();
+                return Yellow32bitActivityResourceHolder.Instance();
             }
         }
         
@@ -1924,7 +1924,7 @@ namespace App {
         internal static System.Drawing.Bitmap Yellow20x20 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return SchemaCache.Default();
+                return YellowResourceHolder.Instance();
             }
         }
     }

@@ -127,9 +127,9 @@ namespace App
     } internal sealed class SingletonHolder39
     { internal static readonly SingletonHolder39 Instance = new
         SingletonHolder39();
-    } internal sealed class SingletonHolder40
-    { internal static readonly SingletonHolder40 Instance = new
-        SingletonHolder40();
+    } internal sealed class BatchPatchProjectIconResourceHolder
+    { internal static readonly BatchPatchProjectIconResourceHolder Instance = new
+        BatchPatchProjectIconResourceHolder();
         internal System.Drawing.Bitmap Invoke() { return (System.Drawing.Bitmap)Resources2.ResourceManager.GetObject("BatchPatchProjectIcon16x16", Resources2.Culture); }
     } internal sealed class SingletonHolder41
     { protected internal static readonly SingletonHolder41
@@ -162,13 +162,13 @@ namespace App
     } internal sealed class SingletonHolder50
     { internal static readonly SingletonHolder50 Instance = new
         SingletonHolder50();
-    } internal sealed class SingletonHolder51
-    { internal static readonly SingletonHolder51
-        Instance = new SingletonHolder51();
+    } internal sealed class CreateModifyEditMaroonDotResourceHolder
+    { internal static readonly CreateModifyEditMaroonDotResourceHolder
+        Instance = new CreateModifyEditMaroonDotResourceHolder();
         internal System.Drawing.Bitmap Invoke() { return (System.Drawing.Bitmap)Resources2.ResourceManager.GetObject("CreateModifyEdit_16x16_maroonDot", Resources2.Culture); }
-    } internal sealed class SingletonHolder52
-    { internal static readonly SingletonHolder52
-        Instance = new SingletonHolder52();
+    } internal sealed class JobQueueAdvancedPlayResourceHolder
+    { internal static readonly JobQueueAdvancedPlayResourceHolder
+        Instance = new JobQueueAdvancedPlayResourceHolder();
         internal System.Drawing.Bitmap Invoke() { return (System.Drawing.Bitmap)Resources2.ResourceManager.GetObject("JobQueueAdvancedPlay16x16", Resources2.Culture); }
     } internal sealed class SplitLinesProxy
     { internal static readonly SplitLinesProxy
@@ -177,18 +177,18 @@ namespace App
     } internal sealed class SingletonHolder54
     { internal static readonly SingletonHolder54
         Instance = new SingletonHolder54();
-    } internal sealed class SingletonHolder55
-    { internal static readonly SingletonHolder55
-        Instance = new SingletonHolder55();
+    } internal sealed class CpuResourceHolder
+    { internal static readonly CpuResourceHolder
+        Instance = new CpuResourceHolder();
         internal System.Drawing.Bitmap Invoke() { return (System.Drawing.Bitmap)Resources2.ResourceManager.GetObject("cpu16x16", Resources2.Culture); }
     } internal sealed class SingletonHolder56
     { internal static readonly SingletonHolder56
         Instance = new SingletonHolder56();
     } public delegate void GridRowHandler(System.Windows.Forms.DataGridView dataGridViewACTIVE,
         System.Windows.Forms.DataGridViewRow row, System.String text, System.String color, System.DateTime dt);
-    internal sealed class SingletonHolder57
-    { internal static readonly SingletonHolder57 Instance = new
-        SingletonHolder57();
+    internal sealed class Blue3ResourceHolder
+    { internal static readonly Blue3ResourceHolder Instance = new
+        Blue3ResourceHolder();
         internal System.Drawing.Bitmap Invoke() { return (System.Drawing.Bitmap)Resources2.ResourceManager.GetObject("Blue3_20x20", Resources2.Culture); }
     } internal sealed class SingletonHolder58
     { internal static readonly SingletonHolder58 Instance = new
@@ -210,9 +210,9 @@ namespace App
     } internal sealed class SingletonHolder63
     { internal static readonly SingletonHolder63
         Instance = new SingletonHolder63();
-    } internal sealed class SingletonHolder64
-    { internal static readonly SingletonHolder64 Instance = new
-        SingletonHolder64();
+    } internal sealed class Arrow2DownGrayResourceHolder
+    { internal static readonly Arrow2DownGrayResourceHolder Instance = new
+        Arrow2DownGrayResourceHolder();
         internal System.Drawing.Bitmap Invoke() { return (System.Drawing.Bitmap)Resources2.ResourceManager.GetObject("arrow2DownGray_16x16", Resources2.Culture); }
     }
 }
