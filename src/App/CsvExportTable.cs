@@ -39,25 +39,23 @@ namespace App
         [DebuggerStepThrough]
         public static void ExportCsv(DataGridView grid, string filePath, string separator = ",", Encoding encoding = null)
         {
-            StreamWriter streamWriter = (encoding == null) ? new StreamWriter(filePath) : new StreamWriter(filePath, append: false, encoding);
-            StreamWriter streamWriter2 = streamWriter;
+            StreamWriter writer = (encoding == null) ? new StreamWriter(filePath) : new StreamWriter(filePath, append: false, encoding);
             if (separator != "," || encoding != null)
             {
-                streamWriter2.Write("sep=" + separator + Environment.NewLine);
+                writer.Write("sep=" + separator + Environment.NewLine);
             }
-            WriteRows(grid, separator, streamWriter2);
-            streamWriter2.Close();
+            WriteRows(grid, separator, writer);
+            writer.Close();
         }
 
         [DebuggerStepThrough]
         [DebuggerNonUserCode]
         public static string ExportCsvToString(DataGridView grid, string separator = ",", Encoding encoding = null)
         {
-            string text = null;
-            string text2 = Path.GetTempFileName();
-            WriteCsv(grid, separator, File.AppendText(text2));
-            text = File.ReadAllText(text2);
-            File.Delete(text2);
+            string path = Path.GetTempFileName();
+            WriteCsv(grid, separator, File.AppendText(path));
+            string text = File.ReadAllText(path);
+            File.Delete(path);
             return text;
         }
 
@@ -75,10 +73,10 @@ namespace App
         {
             try
             {
-                for (int num = grid.Rows.Count - 1; num >= 0; num--)
+                for (int rowIndex = grid.Rows.Count - 1; rowIndex >= 0; rowIndex--)
                 {
-                    DataGridViewRow dataGridViewRow = grid.Rows[num];
-                    if (dataGridViewRow.IsNewRow)
+                    DataGridViewRow row = grid.Rows[rowIndex];
+                    if (row.IsNewRow)
                     {
                         continue;
                     }
@@ -90,7 +88,7 @@ namespace App
                         }
                         try
                         {
-                            string text = (dataGridViewRow.Cells[column.Index].Value != null) ? dataGridViewRow.Cells[column.Index].Value.ToString() : "";
+                            string text = (row.Cells[column.Index].Value != null) ? row.Cells[column.Index].Value.ToString() : "";
                             if (text.Contains(separator) || text.Contains("\"") || text.Contains("\r") || text.Contains("\n"))
                             {
                                 text = "\"" + text.Replace("\"", "\"\"") + "\"";
@@ -100,7 +98,7 @@ namespace App
                             {
                                 writer.Write(separator);
                             }
-                            else if (num > 0)
+                            else if (rowIndex > 0)
                             {
                                 writer.Write(Environment.NewLine);
                             }
