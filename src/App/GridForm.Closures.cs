@@ -172,13 +172,13 @@ public sealed partial class GridForm : Form
 		}
 	}
 
-	private sealed class NameFilterClosure1
+	private sealed class LogDatabaseStatusClosure
 	{
 		public GridForm Form;
 
 		public string Key;
 
-		public NameFilterClosure1()
+		public LogDatabaseStatusClosure()
 		{
 		}
 
@@ -188,7 +188,7 @@ public sealed partial class GridForm : Form
 		}
 	}
 
-	private sealed class NameFilterClosure2
+	private sealed class LogStatusClosure
 	{
 		public GridForm Form;
 
@@ -200,7 +200,7 @@ public sealed partial class GridForm : Form
 		}
 	}
 
-	private sealed class NameFilterClosure3
+	private sealed class LogDatabaseDescriptionClosure
 	{
 		public GridForm Form;
 
@@ -212,7 +212,7 @@ public sealed partial class GridForm : Form
 		}
 	}
 
-	private sealed class NameFilterClosure4
+	private sealed class LogDescriptionClosure
 	{
 		public GridForm Form;
 
@@ -224,7 +224,7 @@ public sealed partial class GridForm : Form
 		}
 	}
 
-	private sealed class RowClosure1
+	private sealed class LogChangeSucceededClosure
 	{
 		public GridForm Form;
 
@@ -236,7 +236,7 @@ public sealed partial class GridForm : Form
 		}
 	}
 
-	private sealed class RowClosure2
+	private sealed class LogHostGoneClosure
 	{
 		public GridForm Form;
 
@@ -248,7 +248,7 @@ public sealed partial class GridForm : Form
 		}
 	}
 
-	private sealed class RowClosure3
+	private sealed class LogTaskStatusClosure
 	{
 		public GridForm Form;
 
@@ -260,7 +260,7 @@ public sealed partial class GridForm : Form
 		}
 	}
 
-	private sealed class RowClosure4
+	private sealed class LogTaskChangedClosure
 	{
 		public GridForm Form;
 
@@ -272,7 +272,7 @@ public sealed partial class GridForm : Form
 		}
 	}
 
-	private sealed class NameFilterClosure5
+	private sealed class LogEmptyStatusClosure
 	{
 		public GridForm Form;
 
@@ -284,7 +284,7 @@ public sealed partial class GridForm : Form
 		}
 	}
 
-	private sealed class NameFilterClosure6
+	private sealed class LogUpdatedClosure
 	{
 		public GridForm Form;
 
@@ -296,7 +296,7 @@ public sealed partial class GridForm : Form
 		}
 	}
 
-	private sealed class NameFilterClosure7
+	private sealed class LogTaskNotRegisteredClosure
 	{
 		public GridForm Form;
 
@@ -308,7 +308,7 @@ public sealed partial class GridForm : Form
 		}
 	}
 
-	private sealed class NameFilterClosure8
+	private sealed class LogEntryCountClosure
 	{
 		public GridForm Form;
 
@@ -320,7 +320,7 @@ public sealed partial class GridForm : Form
 		}
 	}
 
-	private sealed class NameFilterClosure9
+	private sealed class LogFailedClosure
 	{
 		public GridForm Form;
 
@@ -332,7 +332,7 @@ public sealed partial class GridForm : Form
 		}
 	}
 
-	private sealed class NameFilterClosure10
+	private sealed class LogElementStatusClosure
 	{
 		public GridForm Form;
 
@@ -344,7 +344,7 @@ public sealed partial class GridForm : Form
 		}
 	}
 
-	private sealed class NameFilterClosure11
+	private sealed class LogDescriptionNotFilledClosure
 	{
 		public GridForm Form;
 
@@ -356,7 +356,7 @@ public sealed partial class GridForm : Form
 		}
 	}
 
-	private sealed class NameFilterClosure12
+	private sealed class LogTaskRetractedClosure
 	{
 		public GridForm Form;
 
@@ -368,7 +368,7 @@ public sealed partial class GridForm : Form
 		}
 	}
 
-	private sealed class NameFilterClosure13
+	private sealed class LogEntryCountClosure2
 	{
 		public GridForm Form;
 
@@ -380,7 +380,7 @@ public sealed partial class GridForm : Form
 		}
 	}
 
-	private sealed class NameFilterClosure14
+	private sealed class LogQueuedForPatchingClosure
 	{
 		public GridForm Form;
 
