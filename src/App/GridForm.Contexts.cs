@@ -17,7 +17,7 @@ namespace App
     using Microsoft.Win32;
     public sealed partial class GridForm : Form
     {
-        private sealed partial class CountMatcher
+        private sealed partial class RowFormatter
         {
             [DebuggerStepThrough]
             [DebuggerNonUserCode]

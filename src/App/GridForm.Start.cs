@@ -48,7 +48,7 @@ namespace App
             pairList5, pairList6, pairList7, pairList8, pairList9, pairList10;
         internal System.Net.Mail.MailAddressCollection mailRecipients;
         internal BatchPatch.eventLogTimeIncrement eventLogIncrement;
-        internal System.Security.Principal.WindowsIdentity holderInstance;
+        internal System.Security.Principal.WindowsIdentity currentIdentity;
         internal System.Drawing.Color themeColor1, themeColor2, themeColor3, themeColor4, themeColor5, themeColor6, themeColor7;
         internal System.ComponentModel.BackgroundWorker component1, component2, component3, component4, component6, component7, component8,
             component9, component10, component11, component12, component13, component14, component15, component16, component17, component18,

@@ -245,7 +245,7 @@ namespace App
             optionText24 = ResourceIds.GetString(250996);
             optionText25 = "";
             optionText26 = "";
-            holderInstance = System.Security.Principal.WindowsIdentity.GetCurrent();
+            currentIdentity = System.Security.Principal.WindowsIdentity.GetCurrent();
             optionText27 = ResourceIds.GetString(70453);
             optionFlag30 = ConfigLookup.GetInt32(90376) != 0;
             optionValue26 = ConfigLookup.GetInt32(90380);
