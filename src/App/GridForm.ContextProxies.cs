@@ -53,7 +53,7 @@ namespace App
             /// <summary>The row's visible cells as one tab-separated line.</summary>
             [DebuggerNonUserCode]
             [DebuggerStepThrough]
-            internal static string Handler(RowFormatter matcher, DataGridViewRow row)
+            internal static string Handler(RowFormatter formatter, DataGridViewRow row)
             {
                 return string.Join("\t", row.Cells.Cast<DataGridViewCell>().Where(cell => cell.OwningColumn.Visible).Select(cell => Convert.ToString(cell.Value)));
             }

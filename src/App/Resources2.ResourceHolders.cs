@@ -9,8 +9,8 @@ namespace App {
     internal static class AddHostsResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("AddHosts16x16", Culture); } }
     internal static class AddHostsFromADResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("AddHostsFromAD16x16", Culture); } }
     internal static class ADSyncResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("ADSync16x16", Culture); } }
-    internal static class InstanceHolder792 { internal static global::System.IO.UnmanagedMemoryStream Instance() { return ResourceManager.GetStream("alert_offline_default", Culture); } }
-    internal static class GridSingleton02 { internal static global::System.IO.UnmanagedMemoryStream Instance() { return ResourceManager.GetStream("alert_online_default", Culture); } }
+    internal static class AlertOfflineDefaultResourceHolder { internal static global::System.IO.UnmanagedMemoryStream Instance() { return ResourceManager.GetStream("alert_offline_default", Culture); } }
+    internal static class AlertOnlineDefaultResourceHolder { internal static global::System.IO.UnmanagedMemoryStream Instance() { return ResourceManager.GetStream("alert_online_default", Culture); } }
     internal static class Arrow2DoubleDownResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("arrow2DoubleDown_16x16", Culture); } }
     internal static class Arrow2DoubleLeftResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("arrow2DoubleLeft_16x16", Culture); } }
     internal static class Arrow2DoubleRightResourceHolder { internal static Bitmap Instance() { return (Bitmap)ResourceManager.GetObject("arrow2DoubleRight_16x16", Culture); } }

@@ -94,7 +94,7 @@ namespace App {
         internal static System.IO.UnmanagedMemoryStream alert_offline_default {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return InstanceHolder792.Instance();
+                return AlertOfflineDefaultResourceHolder.Instance();
             }
         }
         
@@ -104,7 +104,7 @@ namespace App {
         internal static System.IO.UnmanagedMemoryStream alert_online_default {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
             get {
-                return GridSingleton02.Instance();
+                return AlertOnlineDefaultResourceHolder.Instance();
             }
         }
         
