@@ -2,7 +2,7 @@ namespace App
 {
     using System.Diagnostics;
 
-    // These stay as written: they compute the build stamp that the expiry check below reads.
+    // These stay as written: they compute the build stamp that the expiry check below reads, and end the program when it holds.
     internal static class StringListBuilder { [DebuggerNonUserCode, DebuggerStepThrough] internal static string Concat(string[] values) => string.Concat(values); }
     internal static class DateShifter { [DebuggerNonUserCode, DebuggerStepThrough] internal static System.DateTime AddDays(ref System.DateTime date, double days) => date.AddDays(days); }
     internal static class DeltaSummitHolder { [DebuggerNonUserCode, DebuggerStepThrough] internal static System.DateTime Add(ref System.DateTime date, int years) => date.AddYears(years); }
@@ -28,25 +28,6 @@ namespace App
             System.DateTime limit = System.DateTime.ParseExact(buildStamp, format, System.Globalization.CultureInfo.InvariantCulture);
             bool registered = !string.IsNullOrEmpty(registrationText) && Stubs.RegistrationServer.Confirms(registrationText);
             return !registered && System.DateTime.Now > limit;
-        }
-    }
-
-    /// <summary>A row template: the values a new grid row starts with, by column name.</summary>
-    internal sealed class GridRow
-    {
-        internal string Name = "";
-
-        internal readonly System.Collections.Generic.Dictionary<string, string> Values = new System.Collections.Generic.Dictionary<string, string>();
-
-        internal void Apply(System.Windows.Forms.DataGridViewRow row)
-        {
-            foreach (System.Collections.Generic.KeyValuePair<string, string> value in Values)
-            {
-                if (row.DataGridView.Columns.Contains(value.Key))
-                {
-                    row.Cells[value.Key].Value = value.Value;
-                }
-            }
         }
     }
 }
